@@ -58,10 +58,10 @@ namespace PopulationEngine
 		{
 			// The child count is read once per call, so the loop and the closing line use the same
 			// number.
-			BLCKLGJFAGE = this.transform.childCount;
+			children = this.transform.childCount;
 			// hideAllInEditor overrides every other display flag.
-			if (BLCKLGJFAGE <= 0 || hideAllInEditor) return;
-			for (var i = 0; i < BLCKLGJFAGE; i++)
+			if (children <= 0 || hideAllInEditor) return;
+			for (var i = 0; i < children; i++)
 				if (this.transform.GetChild(i) != null)
 				{
 					if (showWaypointNodes == true)
@@ -91,11 +91,11 @@ namespace PopulationEngine
 						}
 				}
 			// Needs at least 2 children so that the first and last child differ.
-			if (showRouteInEditor == true && BLCKLGJFAGE > 1)
+			if (showRouteInEditor == true && children > 1)
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
-					Gizmos.DrawLine(this.transform.GetChild(0).position, this.transform.GetChild(BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(0).position, this.transform.GetChild(children - 1).position);
 				}
 
 		}
@@ -321,9 +321,9 @@ namespace PopulationEngine
 		/// </summary>
 		void UpdatePosition_2()
 		{
-			BLCKLGJFAGE = this.transform.childCount;
-			if (BLCKLGJFAGE <= 0 || hideAllInEditor) return;
-			for (var i = 0; i < BLCKLGJFAGE; i++)
+			children = this.transform.childCount;
+			if (children <= 0 || hideAllInEditor) return;
+			for (var i = 0; i < children; i++)
 				if (this.transform.GetChild(i) != null)
 				{
 					if (showWaypointNodes == true)
@@ -346,11 +346,11 @@ namespace PopulationEngine
 							Gizmos.DrawLine(this.transform.GetChild(i - 1).position, this.transform.GetChild(i).position);
 						}
 				}
-			if (showRouteInEditor == true && BLCKLGJFAGE > 8)
+			if (showRouteInEditor == true && children > 8)
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
-					Gizmos.DrawLine(this.transform.GetChild(0).position, this.transform.GetChild(BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(0).position, this.transform.GetChild(children - 1).position);
 				}
 
 		}
@@ -395,9 +395,9 @@ namespace PopulationEngine
 		/// </summary>
 		void UpdateWaypointsPosition()
 		{
-			BLCKLGJFAGE = this.transform.childCount;
-			if (BLCKLGJFAGE <= 0 || hideAllInEditor) return;
-			for (var i = 1; i < BLCKLGJFAGE; i++)
+			children = this.transform.childCount;
+			if (children <= 0 || hideAllInEditor) return;
+			for (var i = 1; i < children; i++)
 				if (this.transform.GetChild(i) != null)
 				{
 					if (showWaypointNodes == true)
@@ -420,13 +420,13 @@ namespace PopulationEngine
 							Gizmos.DrawLine(this.transform.GetChild(i - 1).position, this.transform.GetChild(i).position);
 						}
 				}
-			if (showRouteInEditor == true && BLCKLGJFAGE > 0)
+			if (showRouteInEditor == true && children > 0)
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
 					// Index 1 here differs from the other drawing variants, which close from child
 					// 0.
-					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(children - 1).position);
 				}
 
 		}
@@ -450,9 +450,9 @@ namespace PopulationEngine
 		/// </summary>
 		void UpdateWaypointsPosition_2()
 		{
-			BLCKLGJFAGE = this.transform.childCount;
-			if (BLCKLGJFAGE <= 0 || hideAllInEditor) return;
-			for (var i = 0; i < BLCKLGJFAGE; i++)
+			children = this.transform.childCount;
+			if (children <= 0 || hideAllInEditor) return;
+			for (var i = 0; i < children; i++)
 				if (this.transform.GetChild(i) != null)
 				{
 					if (showWaypointNodes == true)
@@ -475,11 +475,11 @@ namespace PopulationEngine
 							Gizmos.DrawLine(this.transform.GetChild(i - 1).position, this.transform.GetChild(i).position);
 						}
 				}
-			if (showRouteInEditor == true && BLCKLGJFAGE > 1)
+			if (showRouteInEditor == true && children > 1)
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
-					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(children - 1).position);
 				}
 
 		}
@@ -622,9 +622,9 @@ namespace PopulationEngine
 		/// </summary>
 		void UpdatePosition_3()
 		{
-			BLCKLGJFAGE = this.transform.childCount;
-			if (BLCKLGJFAGE <= 1 || hideAllInEditor) return;
-			for (var i = 1; i < BLCKLGJFAGE; i++)
+			children = this.transform.childCount;
+			if (children <= 1 || hideAllInEditor) return;
+			for (var i = 1; i < children; i++)
 				if (this.transform.GetChild(i) != null)
 				{
 					if (showWaypointNodes == true)
@@ -649,11 +649,11 @@ namespace PopulationEngine
 						}
 
 				}
-			if (showRouteInEditor == true && BLCKLGJFAGE > 7)
+			if (showRouteInEditor == true && children > 7)
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
-					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(children - 1).position);
 				}
 		}
 
@@ -663,9 +663,9 @@ namespace PopulationEngine
 		/// </summary>
 		void UpdateWaypointsPosition_3()
 		{
-			BLCKLGJFAGE = this.transform.childCount;
-			if (BLCKLGJFAGE <= 0 || hideAllInEditor) return;
-			for (var i = 0; i < BLCKLGJFAGE; i++)
+			children = this.transform.childCount;
+			if (children <= 0 || hideAllInEditor) return;
+			for (var i = 0; i < children; i++)
 				if (this.transform.GetChild(i) != null)
 				{
 					if (showWaypointNodes == true)
@@ -688,11 +688,11 @@ namespace PopulationEngine
 							Gizmos.DrawLine(this.transform.GetChild(i - 1).position, this.transform.GetChild(i).position);
 						}
 				}
-			if (showRouteInEditor == true && BLCKLGJFAGE > 4)
+			if (showRouteInEditor == true && children > 4)
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
-					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(children - 1).position);
 				}
 
 		}
@@ -807,9 +807,9 @@ namespace PopulationEngine
 		/// </summary>
 		void UpdateWaypointsPosition_4()
 		{
-			BLCKLGJFAGE = this.transform.childCount;
-			if (BLCKLGJFAGE <= 1 || hideAllInEditor) return;
-			for (var i = 1; i < BLCKLGJFAGE; i++)
+			children = this.transform.childCount;
+			if (children <= 1 || hideAllInEditor) return;
+			for (var i = 1; i < children; i++)
 				if (this.transform.GetChild(i) != null)
 				{
 					if (showWaypointNodes == true)
@@ -832,11 +832,11 @@ namespace PopulationEngine
 							Gizmos.DrawLine(this.transform.GetChild(i - 1).position, this.transform.GetChild(i).position);
 						}
 				}
-			if (showRouteInEditor == true && BLCKLGJFAGE > 4)
+			if (showRouteInEditor == true && children > 4)
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
-					Gizmos.DrawLine(this.transform.GetChild(0).position, this.transform.GetChild(BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(0).position, this.transform.GetChild(children - 1).position);
 				}
 
 		}

@@ -14,17 +14,17 @@ namespace PopulationEngine
 		{
 			// The child count is read again on every call, so children added or removed in the
 			// editor show up on the next repaint.
-			BLCKLGJFAGE = transform.childCount;
+			children = transform.childCount;
 
 			// A group with zero or one child draws nothing, not even the single cube. This early
 			// exit also keeps GetChild(1) in the closing line from running with fewer than two
 			// children.
-			if (BLCKLGJFAGE <= 1 || hideAllInEditor)
+			if (children <= 1 || hideAllInEditor)
 			{
 				return;
 			}
 
-			for (int i = 0; i < BLCKLGJFAGE; ++i)
+			for (int i = 0; i < children; ++i)
 			{
 				if (transform.GetChild(i) != null)
 				{
@@ -53,10 +53,10 @@ namespace PopulationEngine
 
 			// This closes the loop from child 1 back to the last child. It is reached only with
 			// two or more children, because of the early exit above.
-			if (showRouteInEditor && BLCKLGJFAGE > 0 && Draw_As_Loop)
+			if (showRouteInEditor && children > 0 && Draw_As_Loop)
 			{
 				Gizmos.color = color;
-				Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+				Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
 			}
 		}
 
@@ -739,14 +739,14 @@ namespace PopulationEngine
 		/// </summary>
 		void DrawRouteGizmosFromSecond()
 		{
-			BLCKLGJFAGE = transform.childCount;
+			children = transform.childCount;
 
-			if (BLCKLGJFAGE <= 1 || hideAllInEditor)
+			if (children <= 1 || hideAllInEditor)
 			{
 				return;
 			}
 
-			for (int i = 1; i < BLCKLGJFAGE; ++i)
+			for (int i = 1; i < children; ++i)
 			{
 				if (transform.GetChild(i) != null)
 				{
@@ -775,10 +775,10 @@ namespace PopulationEngine
 
 			// Here the closing line from child 1 to the last child appears only when there are
 			// more than 8 children. A group of 2 to 8 children stays open.
-			if (showRouteInEditor && BLCKLGJFAGE > 8 && Draw_As_Loop)
+			if (showRouteInEditor && children > 8 && Draw_As_Loop)
 			{
 				Gizmos.color = color;
-				Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+				Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
 			}
 		}
 	}

@@ -47,7 +47,7 @@ namespace PopulationEngine
 		/// Adds four waypoints in a cross around the group's world position, in the order +Z, +X,
 		/// -Z, -X. The offsets are world-space and ignore the group's rotation.
 		/// </summary>
-		public void AddCrossWaypoints4()
+		public void AddCrossWaypoints11()
 		{
 			// Each new child goes to the end of the child list. Route order, which follows child
 			// index, is therefore this creation order.
@@ -113,7 +113,7 @@ namespace PopulationEngine
 		/// Same cross pattern as the other cross methods, with different arm lengths: +Z 1929, +X
 		/// 295, -Z 707, -X 270 units.
 		/// </summary>
-		public void AddCrossWaypoints1()
+		public void AddCrossWaypoints8()
 		{
 			GameObject gameObject = new GameObject("Mouse X");
 			gameObject.transform.parent = base.transform;
@@ -162,11 +162,11 @@ namespace PopulationEngine
 		/// </summary>
 		private void DrawRouteGizmos1()
 		{
-			this.BLCKLGJFAGE = base.transform.childCount;
+			this.children = base.transform.childCount;
 			// An empty group or the hide-all flag skips all drawing.
-			if (this.BLCKLGJFAGE > 0 && !this.hideAllInEditor)
+			if (this.children > 0 && !this.hideAllInEditor)
 			{
-				for (int i = 1; i < this.BLCKLGJFAGE; i++)
+				for (int i = 1; i < this.children; i++)
 				{
 					if (base.transform.GetChild(i) != null)
 					{
@@ -200,10 +200,10 @@ namespace PopulationEngine
 				}
 				// The closing line joins child 1 to the last child. It is drawn only with more
 				// than two children and only when looping is on.
-				if (this.showRouteInEditor && this.BLCKLGJFAGE > 2 && this.Draw_As_Loop)
+				if (this.showRouteInEditor && this.children > 2 && this.Draw_As_Loop)
 				{
 					Gizmos.color = this.color;
-					Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(this.BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(this.children - 1).position);
 				}
 			}
 		}
@@ -213,10 +213,10 @@ namespace PopulationEngine
 		/// </summary>
 		private void DrawRouteGizmos3()
 		{
-			this.BLCKLGJFAGE = base.transform.childCount;
-			if (this.BLCKLGJFAGE > 0 && !this.hideAllInEditor)
+			this.children = base.transform.childCount;
+			if (this.children > 0 && !this.hideAllInEditor)
 			{
-				for (int i = 0; i < this.BLCKLGJFAGE; i++)
+				for (int i = 0; i < this.children; i++)
 				{
 					if (base.transform.GetChild(i) != null)
 					{
@@ -244,10 +244,10 @@ namespace PopulationEngine
 				}
 				// The closing line runs from child 0 to the last child once there are more than
 				// two children and looping is on.
-				if (this.showRouteInEditor && this.BLCKLGJFAGE > 2 && this.Draw_As_Loop)
+				if (this.showRouteInEditor && this.children > 2 && this.Draw_As_Loop)
 				{
 					Gizmos.color = this.color;
-					Gizmos.DrawLine(base.transform.GetChild(0).position, base.transform.GetChild(this.BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(base.transform.GetChild(0).position, base.transform.GetChild(this.children - 1).position);
 				}
 			}
 		}
@@ -257,10 +257,10 @@ namespace PopulationEngine
 		/// </summary>
 		private void DrawRouteGizmos4()
 		{
-			this.BLCKLGJFAGE = base.transform.childCount;
-			if (this.BLCKLGJFAGE > 0 && !this.hideAllInEditor)
+			this.children = base.transform.childCount;
+			if (this.children > 0 && !this.hideAllInEditor)
 			{
-				for (int i = 0; i < this.BLCKLGJFAGE; i++)
+				for (int i = 0; i < this.children; i++)
 				{
 					if (base.transform.GetChild(i) != null)
 					{
@@ -287,10 +287,10 @@ namespace PopulationEngine
 						}
 					}
 				}
-				if (this.showRouteInEditor && this.BLCKLGJFAGE > 8 && this.Draw_As_Loop)
+				if (this.showRouteInEditor && this.children > 8 && this.Draw_As_Loop)
 				{
 					Gizmos.color = this.color;
-					Gizmos.DrawLine(base.transform.GetChild(0).position, base.transform.GetChild(this.BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(base.transform.GetChild(0).position, base.transform.GetChild(this.children - 1).position);
 				}
 			}
 		}
@@ -327,10 +327,10 @@ namespace PopulationEngine
 		/// </summary>
 		private void DrawRouteGizmos6()
 		{
-			this.BLCKLGJFAGE = base.transform.childCount;
-			if (this.BLCKLGJFAGE > 0 && !this.hideAllInEditor)
+			this.children = base.transform.childCount;
+			if (this.children > 0 && !this.hideAllInEditor)
 			{
-				for (int i = 0; i < this.BLCKLGJFAGE; i++)
+				for (int i = 0; i < this.children; i++)
 				{
 					if (base.transform.GetChild(i) != null)
 					{
@@ -360,10 +360,10 @@ namespace PopulationEngine
 				}
 				// With more than three children and looping on, the last child is joined back to
 				// child 0.
-				if (this.showRouteInEditor && this.BLCKLGJFAGE > 3 && this.Draw_As_Loop)
+				if (this.showRouteInEditor && this.children > 3 && this.Draw_As_Loop)
 				{
 					Gizmos.color = this.color;
-					Gizmos.DrawLine(base.transform.GetChild(0).position, base.transform.GetChild(this.BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(base.transform.GetChild(0).position, base.transform.GetChild(this.children - 1).position);
 				}
 			}
 		}
@@ -437,7 +437,7 @@ namespace PopulationEngine
 			}
 		}
 
-		public void AddCrossWaypoints2()
+		public void AddCrossWaypoints9()
 		{
 			GameObject gameObject = new GameObject("{0} FPS");
 			gameObject.transform.parent = base.transform;
@@ -489,10 +489,10 @@ namespace PopulationEngine
 		/// </summary>
 		private void DrawRouteGizmos2()
 		{
-			this.BLCKLGJFAGE = base.transform.childCount;
-			if (this.BLCKLGJFAGE > 1 && !this.hideAllInEditor)
+			this.children = base.transform.childCount;
+			if (this.children > 1 && !this.hideAllInEditor)
 			{
-				for (int i = 1; i < this.BLCKLGJFAGE; i++)
+				for (int i = 1; i < this.children; i++)
 				{
 					if (base.transform.GetChild(i) != null)
 					{
@@ -520,10 +520,10 @@ namespace PopulationEngine
 				}
 				// The closing line joins child 1 to the last child when there are more than three
 				// children and looping is on.
-				if (this.showRouteInEditor && this.BLCKLGJFAGE > 3 && this.Draw_As_Loop)
+				if (this.showRouteInEditor && this.children > 3 && this.Draw_As_Loop)
 				{
 					Gizmos.color = this.color;
-					Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(this.BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(this.children - 1).position);
 				}
 			}
 		}
@@ -558,7 +558,7 @@ namespace PopulationEngine
 		/// Cross pattern with arms +Z 1067, +X 1582, -Z 605 and -X 1464 units, created in that
 		/// order.
 		/// </summary>
-		public void AddCrossWaypoints3()
+		public void AddCrossWaypoints10()
 		{
 			GameObject gameObject = new GameObject("Your PopulationCamera needs a waypoint group to test with!");
 			gameObject.transform.parent = base.transform;
@@ -589,7 +589,7 @@ namespace PopulationEngine
 		/// <summary>
 		/// Cross pattern with arms +Z 1110, +X 1728, -Z 1950 and -X 1173 units.
 		/// </summary>
-		public void AddCrossWaypoints5()
+		public void AddCrossWaypoints12()
 		{
 			GameObject gameObject = new GameObject("Horizontal");
 			gameObject.transform.parent = base.transform;
@@ -661,7 +661,7 @@ namespace PopulationEngine
 		/// <summary>
 		/// Cross pattern with arms +Z 660, +X 1981, -Z 79 and -X 166 units.
 		/// </summary>
-		public void AddCrossWaypoints6()
+		public void AddCrossWaypoints13()
 		{
 			GameObject gameObject = new GameObject("Mouse X");
 			gameObject.transform.parent = base.transform;
@@ -692,7 +692,7 @@ namespace PopulationEngine
 		/// <summary>
 		/// Cross pattern with arms +Z 425, +X 921, -Z 1853 and -X 1703 units.
 		/// </summary>
-		public void AddCrossWaypoints7()
+		public void AddCrossWaypoints14()
 		{
 			GameObject gameObject = new GameObject("ResetObject");
 			gameObject.transform.parent = base.transform;
@@ -725,10 +725,10 @@ namespace PopulationEngine
 		/// </summary>
 		private void DrawRouteGizmos5()
 		{
-			this.BLCKLGJFAGE = base.transform.childCount;
-			if (this.BLCKLGJFAGE > 1 && !this.hideAllInEditor)
+			this.children = base.transform.childCount;
+			if (this.children > 1 && !this.hideAllInEditor)
 			{
-				for (int i = 1; i < this.BLCKLGJFAGE; i++)
+				for (int i = 1; i < this.children; i++)
 				{
 					if (base.transform.GetChild(i) != null)
 					{
@@ -756,10 +756,10 @@ namespace PopulationEngine
 				}
 				// The closing line joins child 1 to the last child whenever drawing runs at all
 				// and looping is on.
-				if (this.showRouteInEditor && this.BLCKLGJFAGE > 1 && this.Draw_As_Loop)
+				if (this.showRouteInEditor && this.children > 1 && this.Draw_As_Loop)
 				{
 					Gizmos.color = this.color;
-					Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(this.BLCKLGJFAGE - 1).position);
+					Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(this.children - 1).position);
 				}
 			}
 		}

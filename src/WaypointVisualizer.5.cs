@@ -486,16 +486,16 @@ namespace PopulationEngine
         }
 
         /// <summary>
-        /// Gizmos calls only take effect when run from a gizmo drawing callback. BLCKLGJFAGE is
+        /// Gizmos calls only take effect when run from a gizmo drawing callback. children is
         /// overwritten with the child count on every call. Nodes and route start at child index 1,
         /// so child 0 is never drawn.
         /// </summary>
         void DrawWaypointGizmosA()
         {
-            BLCKLGJFAGE = transform.childCount;
-            if (BLCKLGJFAGE > 0 && hideAllInEditor == false)
+            children = transform.childCount;
+            if (children > 0 && hideAllInEditor == false)
             {
-                for (int i = 1; i < BLCKLGJFAGE; i++)
+                for (int i = 1; i < children; i++)
                 {
                     if (transform.GetChild(i) != null)
                     {
@@ -528,10 +528,10 @@ namespace PopulationEngine
                 }
                 // The closing segment runs from child 1 to the last child, and only when there are
                 // more than six children. Smaller groups show an open route.
-                if (showRouteInEditor && BLCKLGJFAGE > 6 && Draw_As_Loop)
+                if (showRouteInEditor && children > 6 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
                 }
             }
             
@@ -542,10 +542,10 @@ namespace PopulationEngine
         /// </summary>
         void DrawWaypointGizmosB()
         {
-            BLCKLGJFAGE = transform.childCount;
-            if (BLCKLGJFAGE > 1 && hideAllInEditor == false)
+            children = transform.childCount;
+            if (children > 1 && hideAllInEditor == false)
             {
-                for (int i = 1; i < BLCKLGJFAGE; i++)
+                for (int i = 1; i < children; i++)
                 {
                     if (transform.GetChild(i) != null)
                     {
@@ -574,10 +574,10 @@ namespace PopulationEngine
                         }
                     }
                 }
-                if (showRouteInEditor && BLCKLGJFAGE > 4 && Draw_As_Loop)
+                if (showRouteInEditor && children > 4 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
                 }
             }
 
@@ -591,10 +591,10 @@ namespace PopulationEngine
         /// </summary>
         void DrawWaypointGizmosC()
         {
-            BLCKLGJFAGE = transform.childCount;
-            if (BLCKLGJFAGE > 0 && hideAllInEditor == false)
+            children = transform.childCount;
+            if (children > 0 && hideAllInEditor == false)
             {
-                for (int i = 1; i < BLCKLGJFAGE; i++)
+                for (int i = 1; i < children; i++)
                 {
                     if (transform.GetChild(i) != null)
                     {
@@ -623,10 +623,10 @@ namespace PopulationEngine
                         }
                     }
                 }
-                if (showRouteInEditor && BLCKLGJFAGE > 7 && Draw_As_Loop)
+                if (showRouteInEditor && children > 7 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
                 }
             }
         }
@@ -636,10 +636,10 @@ namespace PopulationEngine
         /// </summary>
         void DrawWaypointGizmosD()
         {
-            BLCKLGJFAGE = transform.childCount;
-            if (BLCKLGJFAGE > 0 && hideAllInEditor == false)
+            children = transform.childCount;
+            if (children > 0 && hideAllInEditor == false)
             {
-                for (int i = 0; i < BLCKLGJFAGE; i++)
+                for (int i = 0; i < children; i++)
                 {
                     if (transform.GetChild(i) != null)
                     {
@@ -668,10 +668,10 @@ namespace PopulationEngine
                         }
                     }
                 }
-                if (showRouteInEditor && BLCKLGJFAGE > 1 && Draw_As_Loop)
+                if (showRouteInEditor && children > 1 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children - 1).position);
                 }
 
             }
@@ -682,10 +682,10 @@ namespace PopulationEngine
         /// </summary>
         void DrawWaypointGizmosE()
         {
-            BLCKLGJFAGE = transform.childCount;
-            if (BLCKLGJFAGE > 0 && hideAllInEditor == false)
+            children = transform.childCount;
+            if (children > 0 && hideAllInEditor == false)
             {
-                for (int i = 1; i < BLCKLGJFAGE; i++)
+                for (int i = 1; i < children; i++)
                 {
                     if (transform.GetChild(i) != null)
                     {
@@ -713,10 +713,10 @@ namespace PopulationEngine
                         }
                     }
                 }
-                if (showRouteInEditor && BLCKLGJFAGE > 5 && Draw_As_Loop)
+                if (showRouteInEditor && children > 5 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
                 }
             }
 
@@ -727,10 +727,10 @@ namespace PopulationEngine
         /// </summary>
         void DrawWaypointGizmosF()
         {
-            BLCKLGJFAGE = transform.childCount;
-            if (BLCKLGJFAGE > 1 && hideAllInEditor == false)
+            children = transform.childCount;
+            if (children > 1 && hideAllInEditor == false)
             {
-                for (int i = 1; i < BLCKLGJFAGE; i++)
+                for (int i = 1; i < children; i++)
                 {
                     if (transform.GetChild(i) != null)
                     {
@@ -759,10 +759,10 @@ namespace PopulationEngine
                         }
                     }
                 }
-                if (showRouteInEditor && BLCKLGJFAGE > 5 && Draw_As_Loop)
+                if (showRouteInEditor && children > 5 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children - 1).position);
                 }
             }
 
@@ -773,10 +773,10 @@ namespace PopulationEngine
         /// </summary>
         void DrawWaypointGizmosG()
         {
-            BLCKLGJFAGE = transform.childCount;
-            if (BLCKLGJFAGE > 0 && hideAllInEditor == false)
+            children = transform.childCount;
+            if (children > 0 && hideAllInEditor == false)
             {
-                for (int i = 0; i < BLCKLGJFAGE; i++)
+                for (int i = 0; i < children; i++)
                 {
                     if (transform.GetChild(i) != null)
                     {
@@ -805,10 +805,10 @@ namespace PopulationEngine
                         }
                     }
                 }
-                if (showRouteInEditor && BLCKLGJFAGE > 7 && Draw_As_Loop)
+                if (showRouteInEditor && children > 7 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children - 1).position);
                 }
             }
 
@@ -819,10 +819,10 @@ namespace PopulationEngine
         /// </summary>
         void DrawWaypointGizmosH()
         {
-            BLCKLGJFAGE = transform.childCount;
-            if (BLCKLGJFAGE > 0 && hideAllInEditor == false)
+            children = transform.childCount;
+            if (children > 0 && hideAllInEditor == false)
             {
-                for (int i = 0; i < BLCKLGJFAGE; i++)
+                for (int i = 0; i < children; i++)
                 {
                     if (transform.GetChild(i) != null)
                     {
@@ -852,10 +852,10 @@ namespace PopulationEngine
                         }
                     }
                 }
-                if (showRouteInEditor && BLCKLGJFAGE > 3 && Draw_As_Loop)
+                if (showRouteInEditor && children > 3 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(BLCKLGJFAGE - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children - 1).position);
                 }
             }
 

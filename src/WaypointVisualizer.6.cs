@@ -8,7 +8,7 @@ namespace PopulationEngine
 		/// and -X, at the world offsets written below; y stays the same. They are appended after
 		/// any existing children, so they come last in the route order.
 		/// </summary>
-		public void AddCrossWaypoints1()
+		public void AddCrossWaypoints15()
 		{
 			GameObject north = new GameObject("Mouse X");
 			// The parent is set before the world position. Position is a world-space value, so the
@@ -114,7 +114,7 @@ namespace PopulationEngine
 		/// The same four-direction layout as the other cross builders, with different distances.
 		/// Each call adds four more children; existing ones are never removed or reused.
 		/// </summary>
-		public void AddCrossWaypoints2()
+		public void AddCrossWaypoints16()
 		{
 			GameObject north = new GameObject("[POPULATION ENGINE]: Generating objects in SCENE VIEW. Please Wait...");
 			north.transform.parent = base.transform;
@@ -141,7 +141,7 @@ namespace PopulationEngine
 			west.GetComponent<Waypoint>().color = color;
 			west.GetComponent<Waypoint>().waypointSize = waypointSize;
 		}
-		public void AddCrossWaypoints3()
+		public void AddCrossWaypoints17()
 		{
 			GameObject north = new GameObject("[Population Generator Warning]: Child does not exist at index: ");
 			north.transform.parent = base.transform;
@@ -171,7 +171,7 @@ namespace PopulationEngine
 		/// <summary>
 		/// This method has an empty body, and calling it changes nothing.
 		/// </summary>
-		public void AddWaypointRow1()
+		public void AddWaypointRow6()
 		{
 		}
 		/// <summary>
@@ -198,7 +198,7 @@ namespace PopulationEngine
 			waypointObject.GetComponent<Waypoint>().color = color;
 			waypointObject.GetComponent<Waypoint>().waypointSize = waypointSize;
 		}
-		public void AddCrossWaypoints4()
+		public void AddCrossWaypoints18()
 		{
 			GameObject north = new GameObject("name");
 			north.transform.parent = base.transform;
@@ -318,7 +318,7 @@ namespace PopulationEngine
 				}
 			}
 		}
-		public void AddWaypointRow2()
+		public void AddWaypointRow7()
 		{
 		}
 		public void AddChildWaypoint7()
@@ -335,7 +335,7 @@ namespace PopulationEngine
 		/// Adds 7 children in a line along world +Z, starting at this object: i times 42 gives
 		/// offsets of 0, 42, 84, up to 252. The first one sits on the parent's own position.
 		/// </summary>
-		public void AddWaypointRow3()
+		public void AddWaypointRow8()
 		{
 			int distance = 42;
 			for(int i = 0;
@@ -355,7 +355,7 @@ namespace PopulationEngine
 		/// Adds 3 children stepping toward world -Z: offsets of 0, -68 and -136. The first one sits
 		/// on the parent's own position.
 		/// </summary>
-		public void AddWaypointRow4()
+		public void AddWaypointRow9()
 		{
 			int distance = -68;
 			for(int i = 0;
@@ -378,12 +378,12 @@ namespace PopulationEngine
 		{
 			// The child count is read once here, so the loop and the closing line below use the
 			// same count even if children change later.
-			BLCKLGJFAGE = base.transform.childCount;
-			if(BLCKLGJFAGE <= 1 || hideAllInEditor) {
+			children = base.transform.childCount;
+			if(children <= 1 || hideAllInEditor) {
 				return;
 			}
 			for(int i = 1;
-			i < BLCKLGJFAGE;
+			i < children;
 			i++) {
 				if(base.transform.GetChild(i) != null) {
 					if(showWaypointNodes) {
@@ -411,10 +411,10 @@ namespace PopulationEngine
 			if(showRouteInEditor) {
 				// The closing line from child 1 to the last child is drawn only when there are
 				// more than 8 children. With 9 children it joins child 1 to child 8.
-				if(BLCKLGJFAGE > 8) {
+				if(children > 8) {
 					if(Draw_As_Loop == true) {
 						Gizmos.color = color;
-						Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(BLCKLGJFAGE - 1).position);
+						Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(children - 1).position);
 					}
 				}
 			}
@@ -429,7 +429,7 @@ namespace PopulationEngine
 			waypointObject.GetComponent<Waypoint>().color = color;
 			waypointObject.GetComponent<Waypoint>().waypointSize = waypointSize;
 		}
-		public void AddCrossWaypoints5()
+		public void AddCrossWaypoints19()
 		{
 			GameObject north = new GameObject("Mouse Y");
 			north.transform.parent = base.transform;
@@ -476,10 +476,10 @@ namespace PopulationEngine
 			waypointObject.GetComponent<Waypoint>().color = color;
 			waypointObject.GetComponent<Waypoint>().waypointSize = waypointSize;
 		}
-		public void AddWaypointRow5()
+		public void AddWaypointRow10()
 		{
 		}
-		public void AddCrossWaypoints6()
+		public void AddCrossWaypoints20()
 		{
 			GameObject north = new GameObject("Mouse X");
 			north.transform.parent = base.transform;
@@ -506,7 +506,7 @@ namespace PopulationEngine
 			west.GetComponent<Waypoint>().color = color;
 			west.GetComponent<Waypoint>().waypointSize = waypointSize;
 		}
-		public void AddCrossWaypoints7()
+		public void AddCrossWaypoints21()
 		{
 			GameObject north = new GameObject("Vertical");
 			north.transform.parent = base.transform;

@@ -278,16 +278,16 @@ namespace PopulationEngine
         {
             // The child count is read once per draw, so every index below stays within this
             // snapshot.
-            BLCKLGJFAGE = transform.childCount;
+            children = transform.childCount;
 
             // Child 0 is skipped here, so its box and the line into it are never drawn. Lines
             // start from the segment between child 0 and child 1.
-            if (BLCKLGJFAGE <= 0 || hideAllInEditor == true)
+            if (children <= 0 || hideAllInEditor == true)
             {
                  return;
             }
 
-            for (int i = 1; i < BLCKLGJFAGE; i++)
+            for (int i = 1; i < children; i++)
             {
                 if (transform.GetChild(i) != null)
                 {
@@ -320,14 +320,14 @@ namespace PopulationEngine
             }         
 
             //Draws a line from the last waypoint back towards tehe first waypoint.
-            if (showRouteInEditor && BLCKLGJFAGE > 6)
+            if (showRouteInEditor && children > 6)
             {
                 if (Draw_As_Loop == true)
                 {
                     Gizmos.color = color;
                      // This closing line runs from child 1, the first drawn node, to the last
                      // child. It is added only when the parent has more than 6 children.
-                     Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(BLCKLGJFAGE-1).position);
+                     Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children-1).position);
                 }
             }
         }
@@ -338,15 +338,15 @@ namespace PopulationEngine
         /// </summary>
         void visualizeWaypoints1()
         {
-            BLCKLGJFAGE = transform.childCount;
+            children = transform.childCount;
 
             // At least two children are needed, since a single child draws no box or line here.
-            if (BLCKLGJFAGE <= 1 || hideAllInEditor == true)
+            if (children <= 1 || hideAllInEditor == true)
             {
                  return;
             }
 
-            for (int i = 0; i < BLCKLGJFAGE; i++)
+            for (int i = 0; i < children; i++)
             {   
                 if (transform.GetChild(i) != null)
                 {
@@ -381,14 +381,14 @@ namespace PopulationEngine
             }         
 
             //Draws a line from the last waypoint back towards tehe first waypoint.
-            if (showRouteInEditor && BLCKLGJFAGE > 6)
+            if (showRouteInEditor && children > 6)
             {
                 if (Draw_As_Loop == true)
                 {
                     Gizmos.color = color;
                     // This closing line joins child 0 to the last child. It is drawn only when
                     // there are more than 6 children and Draw_As_Loop is set.
-                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(BLCKLGJFAGE-1).position);
+                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children-1).position);
                 }
             }
         }
