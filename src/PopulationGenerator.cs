@@ -141,7 +141,7 @@ namespace PopulationEngine {
 
 					break;
 				case WaypointRouteType.GoRandomWaypoint:
-					value = 0;
+					value = Random.Range (0, waypointGroup.childCount);
 					break;
 			}	
 			return value;//return the new index of the new waypoint.
@@ -371,9 +371,9 @@ namespace PopulationEngine {
 
 			//Add % chance so each spawn has a certain chance. 
 			if (useProbability) {
-				// Random.Range(0,100) on ints returns 0 to 99. So with chance 100 a spawn always
-				// passes, and with chance 0 it passes 1 time in 100.
-				if (Random.Range(0,100) > chance) {
+				// Random.Range(0,100) on ints returns 0 to 99. So chance is the percentage that
+				// passes: with chance 100 a spawn always passes, and with chance 0 it never does.
+				if (Random.Range(0,100) >= chance) {
 					canSpawn = false;
 				}
 			}
