@@ -85,32 +85,29 @@ namespace PopulationEngine.Tests
 			}
 		}
 
-		[Fact]
-		public void LockedMouseAxesTurnTheCamera()
+		// Where the camera faces once it settles after one frame of mouse movement.
+		static Vector3 FacingAfterOneMouseMove(float mouseX)
 		{
 			PopulationCamera camera = Camera(null);
-
-			Host.mouseAxes = new Vector2(10f, 0f);
+			Host.mouseAxes = new Vector2(mouseX, 0f);
 			Host.Step(0.1f);
 			Host.mouseAxes = new Vector2(0f, 0f);
 			Steps(50);
+			return camera.transform.rotation * new Vector3(0f, 0f, 1f);
+		}
 
+		[Fact]
+		public void LockedMouseAxesTurnTheCamera()
+		{
 			float yaw = 50f * MathF.PI / 180f;
-			AssertClose(new Vector3(MathF.Sin(yaw), 0f, MathF.Cos(yaw)), camera.transform.rotation * new Vector3(0f, 0f, 1f));
+			AssertClose(new Vector3(MathF.Sin(yaw), 0f, MathF.Cos(yaw)), FacingAfterOneMouseMove(10f));
 		}
 
 		[Fact]
 		public void AMouseTurnIsClampedToHalfTheSensitivity()
 		{
-			PopulationCamera camera = Camera(null);
-
 			// 100 on the axis asks for 500 degrees; the clamp stops it at one full turn.
-			Host.mouseAxes = new Vector2(100f, 0f);
-			Host.Step(0.1f);
-			Host.mouseAxes = new Vector2(0f, 0f);
-			Steps(50);
-
-			AssertClose(new Vector3(0f, 0f, 1f), camera.transform.rotation * new Vector3(0f, 0f, 1f));
+			AssertClose(new Vector3(0f, 0f, 1f), FacingAfterOneMouseMove(100f));
 		}
 	}
 }
