@@ -53,7 +53,7 @@ namespace UnityEngine
 		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
 		{
 			float deltaTime = Time.deltaTime;
-			float omega = 2f / Mathf.Max(0.0001f, smoothTime);
+			float omega = 2f / MathF.Max(0.0001f, smoothTime);
 			float step = omega * deltaTime;
 			float decay = 1f / (1f + step + 0.48f * step * step + 0.235f * step * step * step);
 			Vector3 change = current - target;
@@ -145,8 +145,6 @@ namespace UnityEngine
 		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp(t, 0f, 1f);
 
 		public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
-
-		internal static float Max(float a, float b) => a > b ? a : b;
 	}
 
 	public static class Random
