@@ -182,8 +182,8 @@ namespace PopulationEngine {
 			bool cSpawn = false;
 			bool oSpawn = false;
 			if (proximityEnabled) {
-				// Up to 10 tries for a free spot. The obstacle loop below can then move the point
-				// again without rechecking spacing.
+				// Up to 10 tries for a free spot. The obstacle loop below checks spacing again
+				// whenever it moves the point.
 				for (int x = 0; x < 10; x++) {
 					if (!IsSpaceFree (myRandomPosition)) {
 						myRandomPosition = RandomPointCoordinates();
@@ -197,7 +197,7 @@ namespace PopulationEngine {
 			}
 			if (awarenessEnabled) {
 				for (int x = 0; x < 10; x++) {
-					if (!IsObstacleAware (myRandomPosition)) {
+					if (!IsObstacleAware (myRandomPosition) || (proximityEnabled && !IsSpaceFree (myRandomPosition))) {
 						myRandomPosition = RandomPointCoordinates();
 					} else {
 						oSpawn = true;
@@ -256,42 +256,49 @@ namespace PopulationEngine {
 			// covers y from 3 down to -3.
 			Vector3 offset1 = new Vector3 (mypos.x, mypos.y + spawnRadius, mypos.z);
 			RaycastHit hit;
-			// The else-if chain tests only the first probe that hits any collider. If that hit is
-			// ground, the remaining probes are never cast, so a nearby NPC beside the centre can
-			// go unseen.
+			// Each probe is cast on its own, so ground under the centre does not hide an NPC
+			// beside it.
 			if (Physics.Raycast (offset1, -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
-			} else if (Physics.Raycast (new Vector3 (offset1.x, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			}
+			if (Physics.Raycast (new Vector3 (offset1.x, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
-			} else if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			}
+			if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
-			} else if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			}
+			if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
-			} else if (Physics.Raycast (new Vector3 (offset1.x, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			}
+			if (Physics.Raycast (new Vector3 (offset1.x, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
-			} else if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			}
+			if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
-			} else if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			}
+			if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
-			} else if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			}
+			if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
-			} else if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			}
+			if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
@@ -404,7 +411,7 @@ namespace PopulationEngine {
 
 					if (awarenessEnabled) {
 						for (int x = 0; x < 10; x++) {
-							if (!IsObstacleAware (myRandomPosition)) {
+							if (!IsObstacleAware (myRandomPosition) || (proximityEnabled && !IsSpaceFree (myRandomPosition))) {
 								myRandomPosition = RandomPointCoordinates();
 							} else {
 								oSpawn = true;
@@ -529,9 +536,8 @@ namespace PopulationEngine {
 
 		//CORE METHODS!!!!!!!!!!!!!
 		Vector3 RandomPointCoordinates() {
-			// Each axis is drawn independently from -spawnRadius to spawnRadius, so the area is a
-			// cube, not a sphere. With spawnRadius 3, a corner offset reaches (3, 3, 3), about 5.2
-			// units from centre, beyond the drawn gizmo sphere.
+			// The Random formation takes its offset from inside the sphere of spawnRadius that the
+			// gizmo draws. SpawnOnX and SpawnOnZ draw each axis from -spawnRadius to spawnRadius.
 			Vector3 rand1 = Random.insideUnitSphere * spawnRadius;
 
 			Vector3 rand = new Vector3 ();
@@ -541,7 +547,7 @@ namespace PopulationEngine {
 			if ((areaType == SpawnAreaType.SpawnAtGenerator)) {
 
 				if (formationType == XorZFormation.Random) {
-					rand = new Vector3 (transform.position.x + rand_x, transform.position.y + rand_y, transform.position.z + rand_z);
+					rand = new Vector3 (transform.position.x + rand1.x, transform.position.y + rand1.y, transform.position.z + rand1.z);
 				} else if (formationType == XorZFormation.SpawnOnX) {
 					rand = new Vector3 (transform.position.x + rand_x, transform.position.y + rand_y, transform.position.z);
 				} else if (formationType == XorZFormation.SpawnOnZ) {
@@ -574,7 +580,7 @@ namespace PopulationEngine {
 				// final pick is the one that counts.
 				initialWaypointIndex = sel;
 				if (formationType == XorZFormation.Random) {
-					rand = new Vector3 (wp.position.x + rand_x, wp.position.y + rand_y, wp.position.z + rand_z);
+					rand = new Vector3 (wp.position.x + rand1.x, wp.position.y + rand1.y, wp.position.z + rand1.z);
 				} else if (formationType == XorZFormation.SpawnOnX) {
 					rand = new Vector3 (wp.position.x + rand_x, wp.position.y + rand_y, wp.position.z);
 				} else if (formationType == XorZFormation.SpawnOnZ) {

@@ -274,17 +274,23 @@ namespace PopulationEngine.Tests
 		[Fact]
 		public void ProximityKeepsSpawnsOffAnotherNPC()
 		{
-			Box("npc", new Vector3(-5f, 0f, 0f), new Vector3(10f, 1f, 10f)).gameObject.AddComponent<NPCEvents>();
-			PopulationGenerator generator = Generator(Mode.Instant, 3);
-			generator.formationType = PopulationGenerator.XorZFormation.SpawnOnX;
-			generator.spawnRadius = 10f;
-			generator.proximityEnabled = true;
-			generator.proximityDistance = 0.01f;
+			// An NPC under the spawn points, then one on the ground beside them.
+			foreach (Vector3 npcAt in new[] { new Vector3(-5f, 0f, 0f), new Vector3(-5f, 0f, 5.5f) })
+			{
+				Host.NewScene();
+				Box("Ground", new Vector3(0f, -0.5f, 0f), new Vector3(50f, 1f, 50f));
+				Box("npc", npcAt, new Vector3(10f, 1f, 10f)).gameObject.AddComponent<NPCEvents>();
+				PopulationGenerator generator = Generator(Mode.Instant, 3);
+				generator.formationType = PopulationGenerator.XorZFormation.SpawnOnX;
+				generator.spawnRadius = 10f;
+				generator.proximityEnabled = true;
+				generator.proximityDistance = 1f;
 
-			Host.Step(0.5f);
+				Host.Step(0.5f);
 
-			Assert.Equal(3, generator.totalSpawned);
-			Assert.All(Spawned(generator), npc => Assert.True(npc.transform.position.x > 0f));
+				Assert.Equal(3, generator.totalSpawned);
+				Assert.All(Spawned(generator), npc => Assert.True(npc.transform.position.x > 0f));
+			}
 		}
 
 		[Fact]
