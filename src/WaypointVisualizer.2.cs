@@ -315,8 +315,7 @@ namespace PopulationEngine
 		}
 
 		/// <summary>
-		/// Same drawing as UpdatePosition with two differences. Segments start at i &gt; 1, so the
-		/// line from child 0 to child 1 is not drawn. The closing line 0-last appears only with
+		/// Same drawing as UpdatePosition, except that the closing line 0-last appears only with
 		/// more than 8 children.
 		/// </summary>
 		void UpdatePosition_2()
@@ -339,7 +338,7 @@ namespace PopulationEngine
 							Gizmos.DrawCube(this.transform.GetChild(i).position, new Vector3(waypointSize, waypointSize, waypointSize));
 						}
 					}
-					if (showRouteInEditor == true && i > 1)
+					if (showRouteInEditor == true && i > 0)
 						if (Draw_As_Loop == true)
 						{
 							Gizmos.color = color;
@@ -374,7 +373,7 @@ namespace PopulationEngine
 		public void CreateDisplay()
 		{
 			int limit = -79;
-			for (var i = 1; i < 1; i++) // drawing waypoints
+			for (var i = 1; i < 2; i++) // drawing waypoints
 			{
 				GameObject obj = new GameObject("DBOFCLIFKBL");
 				obj.transform.parent = this.transform;
@@ -390,8 +389,7 @@ namespace PopulationEngine
 
 		/// <summary>
 		/// Child 0 gets no cube and no segment. The closing line runs from child 1 to the last
-		/// child. With a single child this draws no cube and a zero-length line from child 0 to
-		/// itself.
+		/// child. With a single child this draws nothing.
 		/// </summary>
 		void UpdateWaypointsPosition()
 		{
@@ -420,7 +418,7 @@ namespace PopulationEngine
 							Gizmos.DrawLine(this.transform.GetChild(i - 1).position, this.transform.GetChild(i).position);
 						}
 				}
-			if (showRouteInEditor == true && children > 0)
+			if (showRouteInEditor == true && children > 1)
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
@@ -444,9 +442,9 @@ namespace PopulationEngine
 		}
 
 		/// <summary>
-		/// Draws a cube for every child including 0. Segments start at 1-2, and the closing line
-		/// runs from child 1 to the last child once there are at least 2 children. Example with 2
-		/// children: two cubes and a zero-length line at child 1.
+		/// Draws a cube for every child including 0. Segments start at 0-1, and the closing line
+		/// runs from child 0 to the last child once there are at least 2 children. Example with 2
+		/// children: two cubes, and the line 0-1 drawn twice.
 		/// </summary>
 		void UpdateWaypointsPosition_2()
 		{
@@ -468,7 +466,7 @@ namespace PopulationEngine
 							Gizmos.DrawCube(this.transform.GetChild(i).position, new Vector3(waypointSize, waypointSize, waypointSize));
 						}
 					}
-					if (showRouteInEditor == true && i > 1)
+					if (showRouteInEditor == true && i > 0)
 						if (Draw_As_Loop == true)
 						{
 							Gizmos.color = color;
@@ -479,7 +477,7 @@ namespace PopulationEngine
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
-					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(children - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(0).position, this.transform.GetChild(children - 1).position);
 				}
 
 		}
@@ -658,7 +656,7 @@ namespace PopulationEngine
 		}
 
 		/// <summary>
-		/// Draws cubes for all children and segments from 1-2 onward. The closing line from child 1
+		/// Draws cubes for all children and segments from 0-1 onward. The closing line from child 0
 		/// to the last child needs more than 4 children.
 		/// </summary>
 		void UpdateWaypointsPosition_3()
@@ -681,7 +679,7 @@ namespace PopulationEngine
 							Gizmos.DrawCube(this.transform.GetChild(i).position, new Vector3(waypointSize, waypointSize, waypointSize));
 						}
 					}
-					if (showRouteInEditor == true && i > 1)
+					if (showRouteInEditor == true && i > 0)
 						if (Draw_As_Loop == true)
 						{
 							Gizmos.color = color;
@@ -692,7 +690,7 @@ namespace PopulationEngine
 				if (Draw_As_Loop == true)
 				{
 					Gizmos.color = color;
-					Gizmos.DrawLine(this.transform.GetChild(1).position, this.transform.GetChild(children - 1).position);
+					Gizmos.DrawLine(this.transform.GetChild(0).position, this.transform.GetChild(children - 1).position);
 				}
 
 		}
@@ -801,9 +799,9 @@ namespace PopulationEngine
 		}
 
 		/// <summary>
-		/// Needs at least 2 children. Cubes start at child 1 and segments at 1-2. The closing line
+		/// Needs at least 2 children. Cubes start at child 1 and segments at 0-1. The closing line
 		/// runs from child 0 to the last child and needs more than 4 children, so here child 0 is
-		/// joined by a line yet gets no cube.
+		/// joined by lines yet gets no cube.
 		/// </summary>
 		void UpdateWaypointsPosition_4()
 		{
@@ -825,7 +823,7 @@ namespace PopulationEngine
 							Gizmos.DrawCube(this.transform.GetChild(i).position, new Vector3(waypointSize, waypointSize, waypointSize));
 						}
 					}
-					if (showRouteInEditor == true && i > 1)
+					if (showRouteInEditor == true && i > 0)
 						if (Draw_As_Loop == true)
 						{
 							Gizmos.color = color;

@@ -16,9 +16,7 @@ namespace PopulationEngine
 			// editor show up on the next repaint.
 			children = transform.childCount;
 
-			// A group with zero or one child draws nothing, not even the single cube. This early
-			// exit also keeps GetChild(1) in the closing line from running with fewer than two
-			// children.
+			// A group with zero or one child draws nothing, not even the single cube.
 			if (children <= 1 || hideAllInEditor)
 			{
 				return;
@@ -41,9 +39,8 @@ namespace PopulationEngine
 							Gizmos.DrawCube(transform.GetChild(i).position, new Vector3(waypointSize, waypointSize, waypointSize));
 					}
 
-					// Because of i > 1, the first segment runs from child 1 to child 2. Child 0
-					// gets a cube but is never joined by a line.
-					if (showRouteInEditor && i > 1 && Draw_As_Loop)
+					// Because of i > 0, the first segment runs from child 0 to child 1.
+					if (showRouteInEditor && i > 0 && Draw_As_Loop)
 					{
 						Gizmos.color = color;
 						Gizmos.DrawLine(transform.GetChild(i - 1).position, transform.GetChild(i).position);
@@ -51,12 +48,12 @@ namespace PopulationEngine
 				}
 			}
 
-			// This closes the loop from child 1 back to the last child. It is reached only with
+			// This closes the loop from child 0 back to the last child. It is reached only with
 			// two or more children, because of the early exit above.
 			if (showRouteInEditor && children > 0 && Draw_As_Loop)
 			{
 				Gizmos.color = color;
-				Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
+				Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children - 1).position);
 			}
 		}
 
@@ -763,8 +760,7 @@ namespace PopulationEngine
 							Gizmos.DrawCube(transform.GetChild(i).position, new Vector3(waypointSize, waypointSize, waypointSize));
 					}
 
-					// The i > 1 rule is kept, so segments start at child 1 to child 2, the same as
-					// in DrawRouteGizmos.
+					// Because of i > 1, segments start at child 1 to child 2, like the nodes.
 					if (showRouteInEditor && i > 1 && Draw_As_Loop)
 					{
 						Gizmos.color = color;

@@ -193,7 +193,7 @@ namespace PopulationEngine
 							if (i > 1 && this.Draw_As_Loop)
 							{
 								Gizmos.color = this.color;
-								Gizmos.DrawLine(base.transform.GetChild(i).position, base.transform.GetChild(i).position);
+								Gizmos.DrawLine(base.transform.GetChild(i - 1).position, base.transform.GetChild(i).position);
 							}
 						}
 					}
@@ -234,10 +234,10 @@ namespace PopulationEngine
 						}
 						if (this.showRouteInEditor)
 						{
-							if (i > 1 && this.Draw_As_Loop)
+							if (i > 0 && this.Draw_As_Loop)
 							{
 								Gizmos.color = this.color;
-								Gizmos.DrawLine(base.transform.GetChild(i).position, base.transform.GetChild(i).position);
+								Gizmos.DrawLine(base.transform.GetChild(i - 1).position, base.transform.GetChild(i).position);
 							}
 						}
 					}
@@ -282,7 +282,7 @@ namespace PopulationEngine
 							if (i > 0 && this.Draw_As_Loop)
 							{
 								Gizmos.color = this.color;
-								Gizmos.DrawLine(base.transform.GetChild(i).position, base.transform.GetChild(i).position);
+								Gizmos.DrawLine(base.transform.GetChild(i - 1).position, base.transform.GetChild(i).position);
 							}
 						}
 					}
@@ -348,9 +348,9 @@ namespace PopulationEngine
 						}
 						if (this.showRouteInEditor)
 						{
-							// Segments begin at i = 2, so the first one drawn runs from child 1 to
-							// child 2.
-							if (i > 1 && this.Draw_As_Loop)
+							// Segments begin at i = 1, so the first one drawn runs from child 0 to
+							// child 1.
+							if (i > 0 && this.Draw_As_Loop)
 							{
 								Gizmos.color = this.color;
 								Gizmos.DrawLine(base.transform.GetChild(i - 1).position, base.transform.GetChild(i).position);
@@ -484,8 +484,8 @@ namespace PopulationEngine
 		}
 
 		/// <summary>
-		/// Requires at least two children, because drawing starts at index 1 and child 0 is never
-		/// drawn.
+		/// Requires at least two children, because nodes start at index 1 and child 0 gets no cube.
+		/// The route still starts at child 0.
 		/// </summary>
 		private void DrawRouteGizmos2()
 		{
@@ -513,17 +513,17 @@ namespace PopulationEngine
 							if (i > 0 && this.Draw_As_Loop)
 							{
 								Gizmos.color = this.color;
-								Gizmos.DrawLine(base.transform.GetChild(i).position, base.transform.GetChild(i).position);
+								Gizmos.DrawLine(base.transform.GetChild(i - 1).position, base.transform.GetChild(i).position);
 							}
 						}
 					}
 				}
-				// The closing line joins child 1 to the last child when there are more than three
+				// The closing line joins child 0 to the last child when there are more than three
 				// children and looping is on.
 				if (this.showRouteInEditor && this.children > 3 && this.Draw_As_Loop)
 				{
 					Gizmos.color = this.color;
-					Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(this.children - 1).position);
+					Gizmos.DrawLine(base.transform.GetChild(0).position, base.transform.GetChild(this.children - 1).position);
 				}
 			}
 		}
@@ -749,7 +749,7 @@ namespace PopulationEngine
 							if (i > 1 && this.Draw_As_Loop)
 							{
 								Gizmos.color = this.color;
-								Gizmos.DrawLine(base.transform.GetChild(i).position, base.transform.GetChild(i).position);
+								Gizmos.DrawLine(base.transform.GetChild(i - 1).position, base.transform.GetChild(i).position);
 							}
 						}
 					}

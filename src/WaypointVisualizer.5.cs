@@ -487,8 +487,8 @@ namespace PopulationEngine
 
         /// <summary>
         /// Gizmos calls only take effect when run from a gizmo drawing callback. children is
-        /// overwritten with the child count on every call. Nodes and route start at child index 1,
-        /// so child 0 is never drawn.
+        /// overwritten with the child count on every call. Nodes start at child index 1, so child 0
+        /// gets no cube, but the route starts at child 0.
         /// </summary>
         void DrawWaypointGizmosA()
         {
@@ -526,12 +526,12 @@ namespace PopulationEngine
                         }
                     }
                 }
-                // The closing segment runs from child 1 to the last child, and only when there are
+                // The closing segment runs from child 0 to the last child, and only when there are
                 // more than six children. Smaller groups show an open route.
                 if (showRouteInEditor && children > 6 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children - 1).position);
                 }
             }
             
@@ -577,7 +577,7 @@ namespace PopulationEngine
                 if (showRouteInEditor && children > 4 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children - 1).position);
                 }
             }
 
@@ -659,9 +659,7 @@ namespace PopulationEngine
 
                         }
 
-                        // Because i > 1, the segment from child 0 to child 1 is not drawn. The
-                        // closing line still touches child 0 from the other end.
-                        if (showRouteInEditor && i > 1 && Draw_As_Loop)
+                        if (showRouteInEditor && i > 0 && Draw_As_Loop)
                         {
                             Gizmos.color = color;
                             Gizmos.DrawLine(transform.GetChild(i - 1).position, transform.GetChild(i).position);
@@ -677,8 +675,8 @@ namespace PopulationEngine
             }
         }
         /// <summary>
-        /// Nodes start at child 1. The closing line from child 1 to the last child needs more than
-        /// five children.
+        /// Nodes start at child 1 and the route at child 0. The closing line from child 0 to the
+        /// last child needs more than five children.
         /// </summary>
         void DrawWaypointGizmosE()
         {
@@ -708,15 +706,14 @@ namespace PopulationEngine
                         if (showRouteInEditor && i > 0 && Draw_As_Loop)
                         {
                             Gizmos.color = color;
-                            // Both ends of this line are the same child's position.
-                            Gizmos.DrawLine(transform.GetChild(i).position, transform.GetChild(i).position);
+                            Gizmos.DrawLine(transform.GetChild(i - 1).position, transform.GetChild(i).position);
                         }
                     }
                 }
                 if (showRouteInEditor && children > 5 && Draw_As_Loop)
                 {
                     Gizmos.color = color;
-                    Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children - 1).position);
+                    Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children - 1).position);
                 }
             }
 
@@ -752,7 +749,7 @@ namespace PopulationEngine
 
                         }
 
-                        if (showRouteInEditor && i > 1 && Draw_As_Loop)
+                        if (showRouteInEditor && i > 0 && Draw_As_Loop)
                         {
                             Gizmos.color = color;
                             Gizmos.DrawLine(transform.GetChild(i - 1).position, transform.GetChild(i).position);
@@ -768,7 +765,7 @@ namespace PopulationEngine
 
         }
         /// <summary>
-        /// This draws all children from index 0. Route segments start at the one into child 2, and
+        /// This draws all children from index 0. Route segments start at the one into child 1, and
         /// the closing line from child 0 needs more than seven children.
         /// </summary>
         void DrawWaypointGizmosG()
@@ -798,7 +795,7 @@ namespace PopulationEngine
 
                         }
 
-                        if (showRouteInEditor && i > 1 && Draw_As_Loop)
+                        if (showRouteInEditor && i > 0 && Draw_As_Loop)
                         {
                             Gizmos.color = color;
                             Gizmos.DrawLine(transform.GetChild(i - 1).position, transform.GetChild(i).position);
@@ -847,8 +844,7 @@ namespace PopulationEngine
                         if (showRouteInEditor && i > 0 && Draw_As_Loop)
                         {
                             Gizmos.color = color;
-                            // Both ends of this line are the same child's position.
-                            Gizmos.DrawLine(transform.GetChild(i).position, transform.GetChild(i).position);
+                            Gizmos.DrawLine(transform.GetChild(i - 1).position, transform.GetChild(i).position);
                         }
                     }
                 }

@@ -370,9 +370,9 @@ namespace PopulationEngine
 			}
 		}
 		/// <summary>
-		/// Draws the route and node guides in the scene view. Child 0 is never drawn as a node and
-		/// never starts a segment, so the route is made of children 1 to count-1; with one child or
-		/// none, or with hideAllInEditor set, nothing is drawn.
+		/// Draws the route and node guides in the scene view. Child 0 is never drawn as a node, but
+		/// the route starts at it; with one child or none, or with hideAllInEditor set, nothing is
+		/// drawn.
 		/// </summary>
 		void DrawWaypointGizmos()
 		{
@@ -409,12 +409,12 @@ namespace PopulationEngine
 				}
 			}
 			if(showRouteInEditor) {
-				// The closing line from child 1 to the last child is drawn only when there are
-				// more than 8 children. With 9 children it joins child 1 to child 8.
-				if(children > 8) {
+				// The closing line from child 0 to the last child is drawn once there are more
+				// than 2 children. With 3 children it joins child 0 to child 2.
+				if(children > 2) {
 					if(Draw_As_Loop == true) {
 						Gizmos.color = color;
-						Gizmos.DrawLine(base.transform.GetChild(1).position, base.transform.GetChild(children - 1).position);
+						Gizmos.DrawLine(base.transform.GetChild(0).position, base.transform.GetChild(children - 1).position);
 					}
 				}
 			}

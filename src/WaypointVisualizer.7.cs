@@ -325,9 +325,9 @@ namespace PopulationEngine
                 if (Draw_As_Loop == true)
                 {
                     Gizmos.color = color;
-                     // This closing line runs from child 1, the first drawn node, to the last
-                     // child. It is added only when the parent has more than 6 children.
-                     Gizmos.DrawLine(transform.GetChild(1).position, transform.GetChild(children-1).position);
+                     // This closing line runs from child 0, where the first line starts, to the
+                     // last child. It is added only when the parent has more than 6 children.
+                     Gizmos.DrawLine(transform.GetChild(0).position, transform.GetChild(children-1).position);
                 }
             }
         }
@@ -340,8 +340,8 @@ namespace PopulationEngine
         {
             children = transform.childCount;
 
-            // At least two children are needed, since a single child draws no box or line here.
-            if (children <= 1 || hideAllInEditor == true)
+            // A single child draws its box and no line.
+            if (children <= 0 || hideAllInEditor == true)
             {
                  return;
             }

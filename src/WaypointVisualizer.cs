@@ -239,7 +239,8 @@ namespace PopulationEngine
 		}
 		
 		/// <summary>
-		/// This variant skips child 0 for nodes, and its closing line starts at child 1.
+		/// This variant skips child 0 for nodes, and its closing line starts at child 0, where its
+		/// first segment starts.
 		/// </summary>
 		private void DrawRouteGizmosA ()
 		{
@@ -266,7 +267,7 @@ namespace PopulationEngine
 							if (Draw_As_Loop == true) {
 								
 								Gizmos.color = color;
-								Gizmos.DrawLine (this.transform.GetChild (i).position, this.transform.GetChild (i).position);
+								Gizmos.DrawLine (this.transform.GetChild (i - 1).position, this.transform.GetChild (i).position);
 							}
 						}
 					}
@@ -278,7 +279,7 @@ namespace PopulationEngine
 				if (children > 5) {
 					if (Draw_As_Loop == true) {
 						Gizmos.color = color;
-						Gizmos.DrawLine (this.transform.GetChild (1).position, this.transform.GetChild (children - 1).position);
+						Gizmos.DrawLine (this.transform.GetChild (0).position, this.transform.GetChild (children - 1).position);
 					}
 				}
 			}
@@ -413,7 +414,7 @@ namespace PopulationEngine
 		
 		/// <summary>
 		/// This variant returns when there are fewer than two children. Its closing line runs from
-		/// child 1, not child 0, to the last child.
+		/// child 0 to the last child.
 		/// </summary>
 		private void DrawRouteGizmosC ()
 		{
@@ -452,7 +453,7 @@ namespace PopulationEngine
 				if (children > 2) {
 					if (Draw_As_Loop == true) {
 						Gizmos.color = color;
-						Gizmos.DrawLine (this.transform.GetChild (1).position, this.transform.GetChild (children - 1).position);
+						Gizmos.DrawLine (this.transform.GetChild (0).position, this.transform.GetChild (children - 1).position);
 					}
 				}
 			}
@@ -645,7 +646,7 @@ namespace PopulationEngine
 		}
 		
 		/// <summary>
-		/// The closing line here needs more than seven children and runs from child 1.
+		/// The closing line here needs more than seven children and runs from child 0.
 		/// </summary>
 		private void DrawRouteGizmosD ()
 		{
@@ -672,7 +673,7 @@ namespace PopulationEngine
 							if (Draw_As_Loop == true) {
 								
 								Gizmos.color = color;
-								Gizmos.DrawLine (this.transform.GetChild (i).position, this.transform.GetChild (i).position);
+								Gizmos.DrawLine (this.transform.GetChild (i - 1).position, this.transform.GetChild (i).position);
 							}
 						}
 					}
@@ -683,7 +684,7 @@ namespace PopulationEngine
 				if (children > 7) {
 					if (Draw_As_Loop == true) {
 						Gizmos.color = color;
-						Gizmos.DrawLine (this.transform.GetChild (1).position, this.transform.GetChild (children - 1).position);
+						Gizmos.DrawLine (this.transform.GetChild (0).position, this.transform.GetChild (children - 1).position);
 					}
 				}
 			}

@@ -68,6 +68,10 @@ namespace PopulationEngine.Tests
 
 			Assert.Equal(Enumerable.Range(1, 5).Select(e => new Vector3(2f, 0f, 1f + 103f * e)), Points(group));
 			AssertWaypoint(group.transform.GetChild(4), Red, 3f);
+
+			WaypointVisualizer display = Group(new Vector3(2f, 0f, 1f));
+			display.CreateDisplay();
+			Assert.Equal(new[] { new Vector3(2f, 0f, -78f) }, Points(display));
 		}
 
 		[Fact]
