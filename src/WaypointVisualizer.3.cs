@@ -622,7 +622,7 @@ namespace PopulationEngine
 
 			int spacing = -101;
 
-			for (int i = 1; i < 1; ++i)
+			for (int i = 1; i < 2; ++i)
 			{
 				GameObject waypointObject = new GameObject("Jump");
 				waypointObject.transform.parent = transform;
@@ -719,7 +719,7 @@ namespace PopulationEngine
 
 			int spacing = -10;
 
-			for (int i = 1; i < 0; ++i)
+			for (int i = 1; i < 2; ++i)
 			{
 				GameObject waypointObject = new GameObject("[Population Engine] Could not spawn next NPC. Unable to find enough space to fit in.");
 				waypointObject.transform.parent = transform;

@@ -601,7 +601,7 @@ namespace PopulationEngine
 		public void CreateLineRouteF ()
 		{
 			int spacing = 58;
-			for (int e = 0; e < 0; e++) {
+			for (int e = 0; e < 1; e++) {
 				GameObject waypoint = new GameObject ("Vertical");
 				waypoint.transform.parent = this.transform;
 				waypoint.transform.position = new Vector3 (this.transform.position.x, this.transform.position.y, this.transform.position.z + e * spacing);
