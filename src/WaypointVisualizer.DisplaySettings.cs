@@ -1,6 +1,4 @@
-using System;
 using UnityEngine;
-using PopulationEngine;
 
 namespace PopulationEngine
 
@@ -33,37 +31,37 @@ namespace PopulationEngine
         /// </summary>
         public void createWaypoints()
         {
-            GameObject tempWaypoint = new GameObject("[POPULATION ENGINE]: Done generating objects in SCENE VIEW.");
-            tempWaypoint.transform.parent = transform;
+            GameObject north = new GameObject("[POPULATION ENGINE]: Done generating objects in SCENE VIEW.");
+            north.transform.parent = transform;
             // The position is set in world space after parenting, so the offset is in world units
             // whatever the parent's rotation or scale.
-            tempWaypoint.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + 226f);
-            tempWaypoint.AddComponent<Waypoint>();
+            north.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + 226f);
+            north.AddComponent<Waypoint>();
             // The marker copies the colour and size held at creation time. Later edits here only
             // reach it through convertToWaypoints.
-            tempWaypoint.GetComponent<Waypoint>().color = color;
-            tempWaypoint.GetComponent<Waypoint>().waypointSize = waypointSize;
+            north.GetComponent<Waypoint>().color = color;
+            north.GetComponent<Waypoint>().waypointSize = waypointSize;
      
-            GameObject tempWaypoint5 = new GameObject("There is already a virtual axis named ");
-            tempWaypoint5.transform.parent = transform;
-            tempWaypoint5.transform.position = new Vector3(transform.position.x + 152f, transform.position.y, transform.position.z);
-            tempWaypoint5.AddComponent<Waypoint>();
-            tempWaypoint5.GetComponent<Waypoint>().color = color;
-            tempWaypoint5.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject east = new GameObject("There is already a virtual axis named ");
+            east.transform.parent = transform;
+            east.transform.position = new Vector3(transform.position.x + 152f, transform.position.y, transform.position.z);
+            east.AddComponent<Waypoint>();
+            east.GetComponent<Waypoint>().color = color;
+            east.GetComponent<Waypoint>().waypointSize = waypointSize;
 
-            GameObject tempWaypoint11 = new GameObject("[POPULATION GENERATOR] You enabled Obstacle Awareness Placement, but did not specify any spawn tags. Please fill in SPAWN ON TAGS");
-            tempWaypoint11.transform.parent = transform;
-            tempWaypoint11.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 371f);
-            tempWaypoint11.AddComponent<Waypoint>();
-            tempWaypoint11.GetComponent<Waypoint>().color = color;
-            tempWaypoint11.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject south = new GameObject("[POPULATION GENERATOR] You enabled Obstacle Awareness Placement, but did not specify any spawn tags. Please fill in SPAWN ON TAGS");
+            south.transform.parent = transform;
+            south.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 371f);
+            south.AddComponent<Waypoint>();
+            south.GetComponent<Waypoint>().color = color;
+            south.GetComponent<Waypoint>().waypointSize = waypointSize;
             
-            GameObject tempWaypoint23 = new GameObject("Jump");
-            tempWaypoint23.transform.parent = transform;
-            tempWaypoint23.transform.position = new Vector3(transform.position.x - 40f, transform.position.y, transform.position.z);
-            tempWaypoint23.AddComponent<Waypoint>();
-            tempWaypoint23.GetComponent<Waypoint>().color = color;
-            tempWaypoint23.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject west = new GameObject("Jump");
+            west.transform.parent = transform;
+            west.transform.position = new Vector3(transform.position.x - 40f, transform.position.y, transform.position.z);
+            west.AddComponent<Waypoint>();
+            west.GetComponent<Waypoint>().color = color;
+            west.GetComponent<Waypoint>().waypointSize = waypointSize;
         
         }
 
@@ -73,33 +71,33 @@ namespace PopulationEngine
         /// </summary>
         public void createWaypointA()
         {
-            GameObject tempWaypoint0 = new GameObject("DBOFCLIFKBL");
-            tempWaypoint0.transform.parent = transform;
-            tempWaypoint0.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + 741f);
-            tempWaypoint0.AddComponent<Waypoint>();
-            tempWaypoint0.GetComponent<Waypoint>().color = color;
-            tempWaypoint0.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject north = new GameObject("DBOFCLIFKBL");
+            north.transform.parent = transform;
+            north.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + 741f);
+            north.AddComponent<Waypoint>();
+            north.GetComponent<Waypoint>().color = color;
+            north.GetComponent<Waypoint>().waypointSize = waypointSize;
 
-            GameObject tempWaypoint = new GameObject("Waypoint");
-            tempWaypoint.transform.parent = transform;
-            tempWaypoint.transform.position = new Vector3(transform.position.x + 126f, transform.position.y, transform.position.z);
-            tempWaypoint.AddComponent<Waypoint>();
-            tempWaypoint.GetComponent<Waypoint>().color = color;
-            tempWaypoint.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject east = new GameObject("Waypoint");
+            east.transform.parent = transform;
+            east.transform.position = new Vector3(transform.position.x + 126f, transform.position.y, transform.position.z);
+            east.AddComponent<Waypoint>();
+            east.GetComponent<Waypoint>().color = color;
+            east.GetComponent<Waypoint>().waypointSize = waypointSize;
      
-            GameObject tempWaypoint5 = new GameObject("There is already a virtual axis named ");
-            tempWaypoint5.transform.parent = transform;
-            tempWaypoint5.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 826f);
-            tempWaypoint5.AddComponent<Waypoint>();
-            tempWaypoint5.GetComponent<Waypoint>().color = color;
-            tempWaypoint5.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject south = new GameObject("There is already a virtual axis named ");
+            south.transform.parent = transform;
+            south.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 826f);
+            south.AddComponent<Waypoint>();
+            south.GetComponent<Waypoint>().color = color;
+            south.GetComponent<Waypoint>().waypointSize = waypointSize;
             
-            GameObject tempWaypoint23 = new GameObject("Mouse Y");
-            tempWaypoint23.transform.parent = transform;
-            tempWaypoint23.transform.position = new Vector3(transform.position.x - 1312f, transform.position.y, transform.position.z);
-            tempWaypoint23.AddComponent<Waypoint>();
-            tempWaypoint23.GetComponent<Waypoint>().color = color;
-            tempWaypoint23.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject west = new GameObject("Mouse Y");
+            west.transform.parent = transform;
+            west.transform.position = new Vector3(transform.position.x - 1312f, transform.position.y, transform.position.z);
+            west.AddComponent<Waypoint>();
+            west.GetComponent<Waypoint>().color = color;
+            west.GetComponent<Waypoint>().waypointSize = waypointSize;
         
         }
 
@@ -108,33 +106,33 @@ namespace PopulationEngine
         /// </summary>
         public void createWaypoints2()
         {
-            GameObject tempWaypoint0 = new GameObject("Horizontal");
-            tempWaypoint0.transform.parent = transform;
-            tempWaypoint0.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + 1149f);
-            tempWaypoint0.AddComponent<Waypoint>();
-            tempWaypoint0.GetComponent<Waypoint>().color = color;
-            tempWaypoint0.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject north = new GameObject("Horizontal");
+            north.transform.parent = transform;
+            north.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + 1149f);
+            north.AddComponent<Waypoint>();
+            north.GetComponent<Waypoint>().color = color;
+            north.GetComponent<Waypoint>().waypointSize = waypointSize;
 
-            GameObject tempWaypoint = new GameObject("Vertical");
-            tempWaypoint.transform.parent = transform;
-            tempWaypoint.transform.position = new Vector3(transform.position.x + 1880f, transform.position.y, transform.position.z);
-            tempWaypoint.AddComponent<Waypoint>();
-            tempWaypoint.GetComponent<Waypoint>().color = color;
-            tempWaypoint.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject east = new GameObject("Vertical");
+            east.transform.parent = transform;
+            east.transform.position = new Vector3(transform.position.x + 1880f, transform.position.y, transform.position.z);
+            east.AddComponent<Waypoint>();
+            east.GetComponent<Waypoint>().color = color;
+            east.GetComponent<Waypoint>().waypointSize = waypointSize;
      
-            GameObject tempWaypoint5 = new GameObject("stopping ");
-            tempWaypoint5.transform.parent = transform;
-            tempWaypoint5.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 1729f);
-            tempWaypoint5.AddComponent<Waypoint>();
-            tempWaypoint5.GetComponent<Waypoint>().color = color;
-            tempWaypoint5.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject south = new GameObject("stopping ");
+            south.transform.parent = transform;
+            south.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 1729f);
+            south.AddComponent<Waypoint>();
+            south.GetComponent<Waypoint>().color = color;
+            south.GetComponent<Waypoint>().waypointSize = waypointSize;
             
-            GameObject tempWaypoint23 = new GameObject("Waypoint");
-            tempWaypoint23.transform.parent = transform;
-            tempWaypoint23.transform.position = new Vector3(transform.position.x - 1779f, transform.position.y, transform.position.z);
-            tempWaypoint23.AddComponent<Waypoint>();
-            tempWaypoint23.GetComponent<Waypoint>().color = color;
-            tempWaypoint23.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject west = new GameObject("Waypoint");
+            west.transform.parent = transform;
+            west.transform.position = new Vector3(transform.position.x - 1779f, transform.position.y, transform.position.z);
+            west.AddComponent<Waypoint>();
+            west.GetComponent<Waypoint>().color = color;
+            west.GetComponent<Waypoint>().waypointSize = waypointSize;
         
         }
 
@@ -197,37 +195,37 @@ namespace PopulationEngine
         /// </summary>
         public void createWaypoints4()
         {   
-            GameObject A = new GameObject("Mouse Y");
-            A.transform.parent = transform;
-            A.AddComponent<Waypoint>();
+            GameObject tempWaypoint = new GameObject("Mouse Y");
+            tempWaypoint.transform.parent = transform;
+            tempWaypoint.AddComponent<Waypoint>();
             // The local values are applied after parenting. Set before parenting, they would be
             // read in world space.
-            A.transform.localPosition = Vector3.zero;
-            A.transform.localRotation = Quaternion.identity;
-            A.GetComponent<Waypoint>().color = color;
-            A.GetComponent<Waypoint>().waypointSize = waypointSize;
+            tempWaypoint.transform.localPosition = Vector3.zero;
+            tempWaypoint.transform.localRotation = Quaternion.identity;
+            tempWaypoint.GetComponent<Waypoint>().color = color;
+            tempWaypoint.GetComponent<Waypoint>().waypointSize = waypointSize;
         }
 
         public void createWaypoints3()
         {   
-            GameObject A = new GameObject("Mouse Y");
-            A.transform.parent = transform;
-            A.AddComponent<Waypoint>();
-            A.transform.localPosition = Vector3.zero;
-            A.transform.localRotation = Quaternion.identity;
-            A.GetComponent<Waypoint>().color = color;
-            A.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject tempWaypoint = new GameObject("Mouse Y");
+            tempWaypoint.transform.parent = transform;
+            tempWaypoint.AddComponent<Waypoint>();
+            tempWaypoint.transform.localPosition = Vector3.zero;
+            tempWaypoint.transform.localRotation = Quaternion.identity;
+            tempWaypoint.GetComponent<Waypoint>().color = color;
+            tempWaypoint.GetComponent<Waypoint>().waypointSize = waypointSize;
         }
 
         public void createWaypointsA()
         {   
-            GameObject A = new GameObject("Mouse Y");
-            A.transform.parent = transform;
-            A.AddComponent<Waypoint>();
-            A.transform.localPosition = Vector3.zero;
-            A.transform.localRotation = Quaternion.identity;
-            A.GetComponent<Waypoint>().color = color;
-            A.GetComponent<Waypoint>().waypointSize = waypointSize;
+            GameObject tempWaypoint = new GameObject("Mouse Y");
+            tempWaypoint.transform.parent = transform;
+            tempWaypoint.AddComponent<Waypoint>();
+            tempWaypoint.transform.localPosition = Vector3.zero;
+            tempWaypoint.transform.localRotation = Quaternion.identity;
+            tempWaypoint.GetComponent<Waypoint>().color = color;
+            tempWaypoint.GetComponent<Waypoint>().waypointSize = waypointSize;
         }
 
         /// <summary>
@@ -236,17 +234,17 @@ namespace PopulationEngine
         /// </summary>
         public void createWaypoints5()
         {
-            int _gap = 43;
+            int gap = 43;
 
             for (int i = 0; i < 1; i++)
             {
                 
-                GameObject tempWaypoint5 = new GameObject("Reset");
-                tempWaypoint5.transform.parent = transform;
-                tempWaypoint5.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * _gap));
-                tempWaypoint5.AddComponent<Waypoint>();
-                tempWaypoint5.GetComponent<Waypoint>().color = color;
-                tempWaypoint5.GetComponent<Waypoint>().waypointSize = waypointSize;
+                GameObject tempWaypoint = new GameObject("Reset");
+                tempWaypoint.transform.parent = transform;
+                tempWaypoint.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * gap));
+                tempWaypoint.AddComponent<Waypoint>();
+                tempWaypoint.GetComponent<Waypoint>().color = color;
+                tempWaypoint.GetComponent<Waypoint>().waypointSize = waypointSize;
             }
         }
         
@@ -256,17 +254,17 @@ namespace PopulationEngine
         /// </summary>
         public void createWaypoints7()
         {
-            int _gap = 90;
+            int gap = 90;
 
             for (int i = 0; i < 4; i++)
             {
 
-                GameObject tempWaypoint0 = new GameObject("DBOFCLIFKBL");
-                tempWaypoint0.transform.parent = transform;
-                tempWaypoint0.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * _gap));
-                tempWaypoint0.AddComponent<Waypoint>();
-                tempWaypoint0.GetComponent<Waypoint>().color = color;
-                tempWaypoint0.GetComponent<Waypoint>().waypointSize = waypointSize;
+                GameObject tempWaypoint = new GameObject("DBOFCLIFKBL");
+                tempWaypoint.transform.parent = transform;
+                tempWaypoint.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * gap));
+                tempWaypoint.AddComponent<Waypoint>();
+                tempWaypoint.GetComponent<Waypoint>().color = color;
+                tempWaypoint.GetComponent<Waypoint>().waypointSize = waypointSize;
             }
         }
 
