@@ -54,7 +54,7 @@ namespace PopulationEngine
 		/// every child. Joining lines are drawn only when both showRouteInEditor and Draw_As_Loop
 		/// are set. Example with 3 children: lines 0-1 and 1-2, then a closing line 0-2.
 		/// </summary>
-		void UpdatePosition()
+		void DrawRoute()
 		{
 			// The child count is read once per call, so the loop and the closing line use the same
 			// number.
@@ -138,12 +138,12 @@ namespace PopulationEngine
 		}
 
 		/// <summary>
-		/// Adds 3 points in a row along +Z from this object. With limit 11 they land at z + 11, z +
+		/// Adds 3 points in a row along +Z from this object. With spacing 11 they land at z + 11, z +
 		/// 22 and z + 33 in world space.
 		/// </summary>
 		public void CreateWaypointsAhead()
 		{
-			int limit = 11;
+			int spacing = 11;
 			for (var i = 1; i < 4; i++)
 			{ // drawing waypoints
 				GameObject obj = new GameObject("{0} FPS");
@@ -151,7 +151,7 @@ namespace PopulationEngine
 				// next is absolute, not relative to the parent.
 				obj.transform.parent = this.transform;
 				obj.transform.position = new Vector3(this.transform.position.x, this.transform.position.y,
-					this.transform.position.z + i * limit);
+					this.transform.position.z + i * spacing);
 				obj.AddComponent<Waypoint>();
 
 				obj.GetComponent<Waypoint>().color = color;
@@ -211,17 +211,17 @@ namespace PopulationEngine
 
 		/// <summary>
 		/// The loop runs once with i = 0, so the single point sits at this object's own position
-		/// and limit adds nothing.
+		/// and spacing adds nothing.
 		/// </summary>
 		public void Ascension()
 		{
-			int limit = -109;
+			int spacing = -109;
 			for (var i = 0; i < 1; i++) // drawing waypoints
 			{
 				GameObject obj = new GameObject("Waypoint");
 				obj.transform.parent = this.transform;
 				obj.transform.position = new Vector3(this.transform.position.x, this.transform.position.y,
-					this.transform.position.z + i * limit);
+					this.transform.position.z + i * spacing);
 				obj.AddComponent<Waypoint>();
 
 				obj.GetComponent<Waypoint>().color = color;
@@ -298,7 +298,7 @@ namespace PopulationEngine
 				}
 		}
 
-		void Compression()
+		void Noop6()
 		{
 		}
 
@@ -315,10 +315,10 @@ namespace PopulationEngine
 		}
 
 		/// <summary>
-		/// Same drawing as UpdatePosition, except that the closing line 0-last appears only with
+		/// Same drawing as DrawRoute, except that the closing line 0-last appears only with
 		/// more than 8 children.
 		/// </summary>
-		void UpdatePosition_2()
+		void DrawRoute_2()
 		{
 			children = this.transform.childCount;
 			if (children <= 0 || hideAllInEditor) return;
@@ -354,7 +354,7 @@ namespace PopulationEngine
 
 		}
 
-		void UpdateDisplay()
+		void Noop7()
 		{
 		}
 
@@ -372,13 +372,13 @@ namespace PopulationEngine
 
 		public void CreateDisplay()
 		{
-			int limit = -79;
+			int spacing = -79;
 			for (var i = 1; i < 2; i++) // drawing waypoints
 			{
 				GameObject obj = new GameObject("DBOFCLIFKBL");
 				obj.transform.parent = this.transform;
 				obj.transform.position = new Vector3(this.transform.position.x, this.transform.position.y,
-					this.transform.position.z + i * limit);
+					this.transform.position.z + i * spacing);
 				obj.AddComponent<Waypoint>();
 
 				obj.GetComponent<Waypoint>().color = color;
@@ -391,7 +391,7 @@ namespace PopulationEngine
 		/// Child 0 gets no cube and no segment. The closing line runs from child 1 to the last
 		/// child. With a single child this draws nothing.
 		/// </summary>
-		void UpdateWaypointsPosition()
+		void DrawWaypointsRoute()
 		{
 			children = this.transform.childCount;
 			if (children <= 0 || hideAllInEditor) return;
@@ -446,7 +446,7 @@ namespace PopulationEngine
 		/// runs from child 0 to the last child once there are at least 2 children. Example with 2
 		/// children: two cubes, and the line 0-1 drawn twice.
 		/// </summary>
-		void UpdateWaypointsPosition_2()
+		void DrawWaypointsRoute_2()
 		{
 			children = this.transform.childCount;
 			if (children <= 0 || hideAllInEditor) return;
@@ -487,13 +487,13 @@ namespace PopulationEngine
 		/// </summary>
 		public void CreateDisplay_2()
 		{
-			int limit = -101;
+			int spacing = -101;
 			for (var i = 0; i < 1; i++) // drawing waypoints
 			{
 				GameObject obj =  new GameObject("Speed");
 				obj.transform.parent = this.transform;
 				obj.transform.position = new Vector3(this.transform.position.x, this.transform.position.y,
-					this.transform.position.z + i * limit);
+					this.transform.position.z + i * spacing);
 				obj.AddComponent<Waypoint>();
 
 				obj.GetComponent<Waypoint>().color = color;
@@ -590,7 +590,7 @@ namespace PopulationEngine
 			obj4.GetComponent<Waypoint>().waypointSize = waypointSize;
 		}
 
-		void Hang()
+		void Noop8()
 		{
 		}
 
@@ -606,11 +606,11 @@ namespace PopulationEngine
 			obj.GetComponent<Waypoint>().waypointSize = waypointSize;
 		}
 
-		void Display()
+		void Noop9()
 		{
 		}
 
-		void ResetColor()
+		void Noop10()
 		{
 		}
 
@@ -618,7 +618,7 @@ namespace PopulationEngine
 		/// Returns early unless there are at least 2 children. Child 0 is never drawn. The closing
 		/// line from child 1 to the last child needs more than 7 children.
 		/// </summary>
-		void UpdatePosition_3()
+		void DrawRoute_3()
 		{
 			children = this.transform.childCount;
 			if (children <= 1 || hideAllInEditor) return;
@@ -659,7 +659,7 @@ namespace PopulationEngine
 		/// Draws cubes for all children and segments from 0-1 onward. The closing line from child 0
 		/// to the last child needs more than 4 children.
 		/// </summary>
-		void UpdateWaypointsPosition_3()
+		void DrawWaypointsRoute_3()
 		{
 			children = this.transform.childCount;
 			if (children <= 0 || hideAllInEditor) return;
@@ -803,7 +803,7 @@ namespace PopulationEngine
 		/// runs from child 0 to the last child and needs more than 4 children, so here child 0 is
 		/// joined by lines yet gets no cube.
 		/// </summary>
-		void UpdateWaypointsPosition_4()
+		void DrawWaypointsRoute_4()
 		{
 			children = this.transform.childCount;
 			if (children <= 1 || hideAllInEditor) return;
@@ -839,7 +839,7 @@ namespace PopulationEngine
 
 		}
 
-		void CreateDisplay_3()
+		void Noop11()
 		{
 		}
 
@@ -865,23 +865,23 @@ namespace PopulationEngine
 				}
 		}
 
-		void UpdateColor()
+		void Noop12()
 		{
 		}
 
 		/// <summary>
-		/// The loop runs for i = 1 and 2, so with limit -64 the points land at z - 64 and z - 128
+		/// The loop runs for i = 1 and 2, so with spacing -64 the points land at z - 64 and z - 128
 		/// in world space.
 		/// </summary>
 		public void Register()
 		{
-			int limit = -64;
+			int spacing = -64;
 			for (var i = 1; i < 3; i++) // drawing waypoints
 			{
 				GameObject obj = new GameObject(" registered.");
 				obj.transform.parent = this.transform;
 				obj.transform.position = new Vector3(this.transform.position.x, this.transform.position.y,
-					this.transform.position.z + i * limit);
+					this.transform.position.z + i * spacing);
 				obj.AddComponent<Waypoint>();
 
 				obj.GetComponent<Waypoint>().color = color;
