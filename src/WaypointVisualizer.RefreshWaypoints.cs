@@ -53,9 +53,7 @@ namespace PopulationEngine
 			}
 			// The child count is read again on every pass. AddComponent adds no children, so the
 			// count stays the same during the loop.
-			for(int i = 0;
-			i < base.transform.childCount;
-			i++) {
+			for(int i = 0; i < base.transform.childCount; i++) {
 				// A missing component is added first, so the two assignments below always find a
 				// Waypoint to set.
 				if(base.transform.GetChild(i).gameObject.GetComponent<Waypoint>() == null) {
@@ -96,9 +94,7 @@ namespace PopulationEngine
 				return;
 			}
 			// With only one child, the loop body never runs.
-			for(int i = 1;
-			i < base.transform.childCount;
-			i++) {
+			for(int i = 1; i < base.transform.childCount; i++) {
 				if(base.transform.GetChild(i).gameObject.GetComponent<Waypoint>() == null) {
 					base.transform.GetChild(i).gameObject.AddComponent<Waypoint>();
 					base.transform.GetChild(i).gameObject.GetComponent<Waypoint>().color = color;
@@ -233,9 +229,7 @@ namespace PopulationEngine
 			if(base.transform.childCount == 0) {
 				return;
 			}
-			for(int i = 0;
-			i < base.transform.childCount;
-			i++) {
+			for(int i = 0; i < base.transform.childCount; i++) {
 				if(base.transform.GetChild(i).gameObject.GetComponent<Waypoint>() == null) {
 					base.transform.GetChild(i).gameObject.AddComponent<Waypoint>();
 					base.transform.GetChild(i).gameObject.GetComponent<Waypoint>().color = color;
@@ -275,9 +269,7 @@ namespace PopulationEngine
 			if(base.transform.childCount == 0) {
 				return;
 			}
-			for(int i = 1;
-			i < base.transform.childCount;
-			i++) {
+			for(int i = 1; i < base.transform.childCount; i++) {
 				if(base.transform.GetChild(i).gameObject.GetComponent<Waypoint>() == null) {
 					base.transform.GetChild(i).gameObject.AddComponent<Waypoint>();
 					base.transform.GetChild(i).gameObject.GetComponent<Waypoint>().color = color;
@@ -304,9 +296,7 @@ namespace PopulationEngine
 			if(base.transform.childCount == 0) {
 				return;
 			}
-			for(int i = 1;
-			i < base.transform.childCount;
-			i++) {
+			for(int i = 1; i < base.transform.childCount; i++) {
 				if(base.transform.GetChild(i).gameObject.GetComponent<Waypoint>() == null) {
 					base.transform.GetChild(i).gameObject.AddComponent<Waypoint>();
 					base.transform.GetChild(i).gameObject.GetComponent<Waypoint>().color = color;
@@ -338,9 +328,7 @@ namespace PopulationEngine
 		public void AddWaypointRow8()
 		{
 			int distance = 42;
-			for(int i = 0;
-			i < 7;
-			i++) {
+			for(int i = 0; i < 7; i++) {
 				GameObject waypointObject = new GameObject("DBOFCLIFKBL");
 				waypointObject.transform.parent = base.transform;
 				// The int product is converted to float for the z offset. With these small counts
@@ -358,9 +346,7 @@ namespace PopulationEngine
 		public void AddWaypointRow9()
 		{
 			int distance = -68;
-			for(int i = 0;
-			i < 3;
-			i++) {
+			for(int i = 0; i < 3; i++) {
 				GameObject waypointObject = new GameObject("Vertical");
 				waypointObject.transform.parent = base.transform;
 				waypointObject.transform.position = new Vector3(base.transform.position.x, base.transform.position.y, base.transform.position.z + i * distance);
@@ -382,9 +368,7 @@ namespace PopulationEngine
 			if(children <= 1 || hideAllInEditor) {
 				return;
 			}
-			for(int i = 1;
-			i < children;
-			i++) {
+			for(int i = 1; i < children; i++) {
 				if(base.transform.GetChild(i) != null) {
 					if(showWaypointNodes) {
 						Gizmos.color = color;
@@ -548,9 +532,7 @@ namespace PopulationEngine
 			if(base.transform.childCount == 0) {
 				return;
 			}
-			for(int i = 0;
-			i < base.transform.childCount;
-			i++) {
+			for(int i = 0; i < base.transform.childCount; i++) {
 				if(base.transform.GetChild(i).gameObject.GetComponent<Waypoint>() == null) {
 					base.transform.GetChild(i).gameObject.AddComponent<Waypoint>();
 					base.transform.GetChild(i).gameObject.GetComponent<Waypoint>().color = color;
@@ -599,9 +581,7 @@ namespace PopulationEngine
 			if(base.transform.childCount == 0) {
 				return;
 			}
-			for(int i = 1;
-			i < base.transform.childCount;
-			i++) {
+			for(int i = 1; i < base.transform.childCount; i++) {
 				if(base.transform.GetChild(i).gameObject.GetComponent<Waypoint>() == null) {
 					base.transform.GetChild(i).gameObject.AddComponent<Waypoint>();
 					base.transform.GetChild(i).gameObject.GetComponent<Waypoint>().color = color;

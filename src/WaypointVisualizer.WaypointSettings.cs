@@ -13,12 +13,12 @@ namespace PopulationEngine
         public void AddSixWaypointsBackward()
         {
             // A negative step lays the row out behind the parent along Z.
-            int val1 = -23;
+            int spacing = -23;
             for (int i = 0; i < 6; i++)
             {
                 GameObject GO = new GameObject(" This is not possible to be called for standalone input. Please check your platform and code where this is called");
                 GO.transform.parent = transform;
-                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * val1));
+                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * spacing));
                 GO.AddComponent<Waypoint>();
                 // Color and waypointSize are copied from this visualizer at creation time only.
                 // Later changes reach existing waypoints only through UpdateWaypointSettings or
@@ -34,12 +34,12 @@ namespace PopulationEngine
         /// </summary>
         public void AddTwoWaypointsForward()
         {
-            int val1 = 111;
+            int spacing = 111;
             for (int i = 0; i < 2; i++)
             {
                 GameObject GO = new GameObject("FOVKick camera is null, please supply the camera to the constructor");
                 GO.transform.parent = transform;
-                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * val1));
+                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * spacing));
                 GO.AddComponent<Waypoint>();
                 GO.GetComponent<Waypoint>().color = color;
                 GO.GetComponent<Waypoint>().waypointSize = waypointSize;
@@ -51,12 +51,12 @@ namespace PopulationEngine
         /// </summary>
         public void AddEmptyWaypointRow()
         {
-            int val1 = 8;
+            int spacing = 8;
             for (int i = 1; i < 0; i++)
             {
                 GameObject GO = new GameObject("Mouse X");
                 GO.transform.parent = transform;
-                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * val1));
+                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * spacing));
                 GO.AddComponent<Waypoint>();
                 GO.GetComponent<Waypoint>().color = color;
                 GO.GetComponent<Waypoint>().waypointSize = waypointSize;
@@ -69,12 +69,12 @@ namespace PopulationEngine
         /// </summary>
         public void AddFourWaypointsBackward()
         {
-            int val1 = -29;
+            int spacing = -29;
             for (int i = 1; i < 5; i++)
             {
                 GameObject GO = new GameObject("Mouse X");
                 GO.transform.parent = transform;
-                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * val1));
+                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * spacing));
                 GO.AddComponent<Waypoint>();
                 GO.GetComponent<Waypoint>().color = color;
                 GO.GetComponent<Waypoint>().waypointSize = waypointSize;
@@ -87,12 +87,12 @@ namespace PopulationEngine
         /// </summary>
         public void AddSevenWaypointsBackward()
         {
-            int val1 = -105;
+            int spacing = -105;
             for (int i = 1; i < 8; i++)
             {
                 GameObject GO = new GameObject("Waypoint");
                 GO.transform.parent = transform;
-                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * val1));
+                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * spacing));
                 GO.AddComponent<Waypoint>();
                 GO.GetComponent<Waypoint>().color = color;
                 GO.GetComponent<Waypoint>().waypointSize = waypointSize;
@@ -104,12 +104,12 @@ namespace PopulationEngine
         /// </summary>
         public void AddThreeWaypointsBackward()
         {
-            int val1 = -112;
+            int spacing = -112;
             for (int i = 0; i < 3; i++)
             {
                 GameObject GO = new GameObject(" This is not possible to be called for standalone input. Please check your platform and code where this is called");
                 GO.transform.parent = transform;
-                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * val1));
+                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * spacing));
                 GO.AddComponent<Waypoint>();
                 GO.GetComponent<Waypoint>().color = color;
                 GO.GetComponent<Waypoint>().waypointSize = waypointSize;
@@ -280,12 +280,12 @@ namespace PopulationEngine
         /// </summary>
         public void AddStraightWaypoints()
         {
-            int val1 = 10;
+            int spacing = 10;
             for (int i = 1; i < 7; i++)
             {
                 GameObject GO = new GameObject("Waypoint");
                 GO.transform.parent = transform;
-                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * val1));
+                GO.transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + (i * spacing));
                 GO.AddComponent<Waypoint>();
                 GO.GetComponent<Waypoint>().color = color;
                 GO.GetComponent<Waypoint>().waypointSize = waypointSize;
