@@ -103,7 +103,7 @@ namespace PopulationEngine {
 		{
 			//ensure no clash takes place
 			if (index >= waypointGroup.childCount || index < 0)
-				return new Vector3 (0, 0, 0);
+				return Vector3.zero;
 			
 			//return the vector3 position of the waypoint.
 			return waypointGroup.GetChild (index).position;
@@ -118,7 +118,6 @@ namespace PopulationEngine {
 				Debug.Log ("Population Generator requires a waypoint group! Please insert one.");
 				return 0;
 			}
-			Vector3 retCalc = new Vector3 ();
 			switch (routeType) 
 			{
 				case WaypointRouteType.GoThruRouteLoop:
@@ -167,11 +166,11 @@ namespace PopulationEngine {
 		//TRIGGERS AND EXTERNAL CONTROLS START HERE
 		public void StartGeneratingTimed() {
 			runtimeMethod = RuntimeMethod.Timed;
-			IEnumRun();//using a timer to control population
+			StartSpawning();//using a timer to control population
 		}
 		public void StartGeneratingInstant() {
 			runtimeMethod = RuntimeMethod.Instant;
-			IEnumRun ();
+			StartSpawning ();
 		}
 
 
@@ -254,51 +253,51 @@ namespace PopulationEngine {
 			// Every probe starts spawnRadius above the point and casts down 2 * spawnRadius, so it
 			// only sees things within spawnRadius above or below. With spawnRadius 3 and y 0, it
 			// covers y from 3 down to -3.
-			Vector3 offset1 = new Vector3 (mypos.x, mypos.y + spawnRadius, mypos.z);
+			Vector3 probeOrigin = new Vector3 (mypos.x, mypos.y + spawnRadius, mypos.z);
 			RaycastHit hit;
 			// Each probe is cast on its own, so ground under the centre does not hide an NPC
 			// beside it.
-			if (Physics.Raycast (offset1, -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (probeOrigin, -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
 			}
-			if (Physics.Raycast (new Vector3 (offset1.x, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (new Vector3 (probeOrigin.x, probeOrigin.y, probeOrigin.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
 			}
-			if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (new Vector3 (probeOrigin.x + proximityDistance, probeOrigin.y, probeOrigin.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
 			}
-			if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (new Vector3 (probeOrigin.x - proximityDistance, probeOrigin.y, probeOrigin.z + proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
 			}
-			if (Physics.Raycast (new Vector3 (offset1.x, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (new Vector3 (probeOrigin.x, probeOrigin.y, probeOrigin.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
 			}
-			if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (new Vector3 (probeOrigin.x + proximityDistance, probeOrigin.y, probeOrigin.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
 			}
-			if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (new Vector3 (probeOrigin.x - proximityDistance, probeOrigin.y, probeOrigin.z - proximityDistance), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
 			}
-			if (Physics.Raycast (new Vector3 (offset1.x + proximityDistance, offset1.y, offset1.z), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (new Vector3 (probeOrigin.x + proximityDistance, probeOrigin.y, probeOrigin.z), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
 			}
-			if (Physics.Raycast (new Vector3 (offset1.x - proximityDistance, offset1.y, offset1.z), -Vector3.up, out hit, spawnRadius * 2.0f)) {
+			if (Physics.Raycast (new Vector3 (probeOrigin.x - proximityDistance, probeOrigin.y, probeOrigin.z), -Vector3.up, out hit, spawnRadius * 2.0f)) {
 				if (hit.transform.gameObject.GetComponent<NPCEvents> () != null) {
 					res = false;
 				}
@@ -323,8 +322,8 @@ namespace PopulationEngine {
 
 					// Matches the tag of the first collider hit. Tags are compared exactly and
 					// case-sensitively, and one match is enough.
-					foreach (string tack in spawnOnTags) {
-						if (hit.transform.gameObject.tag == tack)
+					foreach (string spawnTag in spawnOnTags) {
+						if (hit.transform.gameObject.tag == spawnTag)
 							res = true;
 					}
 				}
@@ -334,7 +333,7 @@ namespace PopulationEngine {
 		}
 
 		//USING A TIMER === USE SPAWNRATE TO ACHIEVE A CONCURRENT SIMULTANEOUS SPAWNING EFFECT...
-		void IEnumRun() {
+		void StartSpawning() {
 			//set how much we want to generate
 			if (prefabArrayCount > 0) {
 				if (runtimeMethod == RuntimeMethod.Timed || runtimeMethod == RuntimeMethod.TriggerTimed) {
@@ -347,7 +346,7 @@ namespace PopulationEngine {
 					} 
 				} 
 			}
-		}//end of ienum
+		}//end of StartSpawning
 
 		void WithTimed() {
 			bool canSpawn = false;
@@ -490,12 +489,12 @@ namespace PopulationEngine {
 
 			}
 		}
-		bool IsTriggerAware(string hit) {
+		bool IsTriggerAware(string hitTag) {
 			bool res = false;
 			if (triggerTags != null && triggerTags.Length > 0) {
-				foreach( string tack in triggerTags )
+				foreach( string triggerTag in triggerTags )
 				{
-					if (hit == tack)
+					if (hitTag == triggerTag)
 						res = true;
 				}
 			} else  {
@@ -509,14 +508,14 @@ namespace PopulationEngine {
 		{ 	//inherit the actual amount of game objects we actually need to handle for triggers
 
 			// Start reads this before anything else, so objectsToSpawn must be assigned. With an
-			// empty array, IEnumRun spawns nothing.
+			// empty array, StartSpawning spawns nothing.
 			prefabArrayCount = objectsToSpawn.Length;
 
 			if (runtimeEnabled) {
 				if (runtimeMethod == RuntimeMethod.Instant || runtimeMethod == RuntimeMethod.Timed) {
 					// Spawning begins before the wave arrays below are built. An Instant run with
 					// manageWaves still works because it never touches those arrays.
-					IEnumRun();
+					StartSpawning();
 				}
 				//control manually throught other scripts.
 			}
@@ -538,7 +537,7 @@ namespace PopulationEngine {
 		Vector3 RandomPointCoordinates() {
 			// The Random formation takes its offset from inside the sphere of spawnRadius that the
 			// gizmo draws. SpawnOnX and SpawnOnZ draw each axis from -spawnRadius to spawnRadius.
-			Vector3 rand1 = Random.insideUnitSphere * spawnRadius;
+			Vector3 sphereOffset = Random.insideUnitSphere * spawnRadius;
 
 			Vector3 rand = new Vector3 ();
 			float rand_x = Random.Range(-spawnRadius, spawnRadius)	;
@@ -547,7 +546,7 @@ namespace PopulationEngine {
 			if ((areaType == SpawnAreaType.SpawnAtGenerator)) {
 
 				if (formationType == XorZFormation.Random) {
-					rand = new Vector3 (transform.position.x + rand1.x, transform.position.y + rand1.y, transform.position.z + rand1.z);
+					rand = new Vector3 (transform.position.x + sphereOffset.x, transform.position.y + sphereOffset.y, transform.position.z + sphereOffset.z);
 				} else if (formationType == XorZFormation.SpawnOnX) {
 					rand = new Vector3 (transform.position.x + rand_x, transform.position.y + rand_y, transform.position.z);
 				} else if (formationType == XorZFormation.SpawnOnZ) {
@@ -580,7 +579,7 @@ namespace PopulationEngine {
 				// final pick is the one that counts.
 				initialWaypointIndex = sel;
 				if (formationType == XorZFormation.Random) {
-					rand = new Vector3 (wp.position.x + rand1.x, wp.position.y + rand1.y, wp.position.z + rand1.z);
+					rand = new Vector3 (wp.position.x + sphereOffset.x, wp.position.y + sphereOffset.y, wp.position.z + sphereOffset.z);
 				} else if (formationType == XorZFormation.SpawnOnX) {
 					rand = new Vector3 (wp.position.x + rand_x, wp.position.y + rand_y, wp.position.z);
 				} else if (formationType == XorZFormation.SpawnOnZ) {
