@@ -23,12 +23,10 @@ namespace PopulationEngine
       [Range(1, 50)]
       [Header("CAMERA MOVEMENT")]
       public float climbSpeed = 2f;
-      private Quaternion rotationY;
-      private Vector2 rotationSensitivity = new Vector3(720, 720);
+      private Quaternion startRotation;
+      private Vector2 rotationSensitivity = new Vector2(720, 720);
       private float rotationSpeedMultiplier = 5f;
-      private bool isFlipped = true;
       private bool isCursorLocked = true;
-      private bool destroyCameraPopGizmos = false;
       private float rotationDamping = 0.2f;
       private Vector3 rotateInputTotal;
       private Vector3 currentAngle;
@@ -38,7 +36,7 @@ namespace PopulationEngine
       {
         popCamTransform = transform;
 
-        rotationY = popCamTransform.localRotation;
+        startRotation = popCamTransform.localRotation;
 
         if (startAtFirstWaypoint && waypointGroup != null && waypointGroup.childCount > 0)
         {
@@ -87,7 +85,7 @@ namespace PopulationEngine
 
         // Resets to the rotation captured in Start every frame, so the mouse angles are always
         // measured from it and never pile up on the previous frame's result.
-        popCamTransform.localRotation = rotationY;
+        popCamTransform.localRotation = startRotation;
         if (isCursorLocked)
         {
           float horizontalAngle = Input.GetAxis("Mouse X");
@@ -156,7 +154,7 @@ namespace PopulationEngine
 
         currentAngle = Vector3.SmoothDamp(currentAngle, rotateInputTotal, ref velocity, rotationDamping);
         // Pitch is negated so that moving the mouse up tilts the camera upward; roll stays zero.
-        popCamTransform.localRotation = rotationY * Quaternion.Euler(-currentAngle.x, currentAngle.y, 0);
+        popCamTransform.localRotation = startRotation * Quaternion.Euler(-currentAngle.x, currentAngle.y, 0);
       }
     }
 }
